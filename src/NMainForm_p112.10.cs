@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using Newtonsoft.Json.Linq;
 using System.Collections.Generic;
-using SymeVel;
 using System.Threading;
 
 namespace TALBETO {
@@ -375,14 +374,14 @@ namespace TALBETO {
             // A model must be chosen first, because a null SelectedItem makes ToString throw here.
             string model = metroComboBox1.SelectedItem.ToString();
             // Only the exact text "P112" uses the changemodel3 layout, and any other item falls
-            // back to changemodel.
+            // back to changemodel2, this form's 8821/9821 layout.
             if (model == "P112")
             {
                 changemodel3();
             }
             else
             {
-                changemodel();
+                changemodel2();
             }
             // Tile 1 and its partner tile 61 become green, which looks the same as
             // returnTileTX(1), but SelectTile is not written here.

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.IO.Ports;
+using System.Security.Cryptography;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -8,7 +10,6 @@ using System.Diagnostics;
 using MetroFramework;
 using MetroFramework.Forms;
 using MetroFramework.Controls;
-using MetroFramework.Animation;
 using System.Net;
 using System.Configuration;
 using Newtonsoft.Json;
@@ -75,7 +76,37 @@ namespace TALBETO
         private MetroTile metroTile3;
         private MetroTile metroTile2;
         private MetroTile metroTile1;
-        byte[] data;
+        // One frame: the READ request in import0 fills 122 bytes.
+        byte[] data = new byte[122];
+        private SerialPort port;
+        private string receiveString;
+        // Acknowledge of a written block ("OK").
+        private byte[] data_receiver = new byte[2];
+        // Reply to the READ request: with the 6-byte prefix import0 adds it makes one 116-byte frame.
+        private byte[] data_receiver1 = new byte[110];
+        private string rparser;
+        private string rparser2;
+        private string replacestr;
+        public string error_stg = "";
+        private string error_tag = "ok";
+        public int burn = 0;
+        public int machstatus = 0;
+        private int counter = 0;
+        private Byte[] Buffer = new Byte[8];
+        private int Rcved = 0;
+        private int bit_8;
+        private int bit_9;
+        public int SelectTile = 0;
+        public string status1 = "first";
+        // Cells 0..122 of a template row; cell 122 is the note.
+        private const int MaxColumns = 123;
+        private char[] letters = new char[] {
+            '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'a', 'b', 'c', 'd', 'e', 'f',
+            'A', 'B', 'C', 'D', 'E', 'F', '-'
+         };
+        private NMainForm_p112 mainForm = null;
+        private RijndaelManaged AES;
+        private MD5CryptoServiceProvider MD5;
 
         #region 程式
 

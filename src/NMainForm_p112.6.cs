@@ -7,7 +7,6 @@ using MetroFramework.Forms;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using System.Text;
-using ReadCSV;
 using Newtonsoft.Json;
 
 namespace TALBETO

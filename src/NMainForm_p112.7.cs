@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using MetroFramework;
 using MetroFramework.Forms;
-using MetroFramework.Components;
 
 using Newtonsoft.Json;
 using System.IO;
@@ -575,9 +574,9 @@ namespace TALBETO
         //NEW改建跳出視窗。
         public void SetName(Form callingForm)
         {
-            // callingForm must be an NMainForm_9821. For any other form the cast yields null, and
+            // callingForm must be an NMainForm_p112. For any other form the cast yields null, and
             // mainForm.tbx then throws NullReferenceException.
-            mainForm = callingForm as NMainForm_9821;
+            mainForm = callingForm as NMainForm_p112;
             InitializeComponent();
             mainForm.tbx = "";
 

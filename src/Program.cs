@@ -11,15 +11,23 @@ namespace TALBETO
         /// 應用程式的主要進入點。
         /// </summary>
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
 
             // Visual styles and text rendering must be set before the first form is created, so
             // these two calls stay ahead of Application.Run.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // One argument names another main form to open instead of the startup one.
+            Form form;
+            switch (args.Length == 1 ? args[0] : "")
+            {
+                default:
+                    form = new NMainForm_p112();
+                    break;
+            }
             // Runs the message loop on this STA thread until the loader form closes.
-            Application.Run(new NMainForm_p112());
+            Application.Run(form);
         }
     }
 }
