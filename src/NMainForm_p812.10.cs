@@ -4,12 +4,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Threading;
-using MetroFramework.Components;
 using System.Net.Sockets;
 using System.DirectoryServices.AccountManagement;
 using System.Net.NetworkInformation;
 using MetroFramework;
-using ServerMotorControl;
 using System.Diagnostics.Tracing;
 
 namespace TALBETO
@@ -232,6 +230,8 @@ namespace TALBETO
             label1.Text = "";
             connclose();
             SelComPort.Items.Clear();
+            //新增斷線選項
+            SelComPort.Items.Add("中斷");
 
             //取得連線器所有可用通訊埠
             foreach (string portName in SerialPort.GetPortNames())
@@ -258,8 +258,6 @@ namespace TALBETO
             // leaves in port is discarded and the click always ends with port null.
             initialData();
             port = null;
-            //新增斷線選項
-            SelComPort.Items.Add("中斷");
         }
         /// <summary>
         /// Closes and forgets the current port. Clearing the field makes a second call a no-op.

@@ -590,5 +590,77 @@ namespace TALBETO
                 this.metroTile72.Style= "White";
             }
         }
+
+        /// <summary>
+        /// Lays out the form for P112: the picture of the layout picked in metroComboBox2, the key
+        /// tiles 1 to 12 and the small tiles 61 to 72 back at the designer's places (8821 and 9821
+        /// move them). Which tiles are enabled is left to metroComboBox2_SelectedIndexChanged.
+        /// </summary>
+        public void changemodel3()
+        {
+            string layout = metroComboBox2.SelectedItem.ToString();
+            pictureBox1.Image = (System.Drawing.Image)global::TALBETO.Properties.Resources.ResourceManager.GetObject("P112_" + layout.ToLower());
+            pictureBox1.Enabled = false;
+            pictureBox1.Location = new System.Drawing.Point(649, 20);
+            pictureBox1.Size = new System.Drawing.Size(156, 262);
+            pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
+            MetroFramework.Controls.MetroTile[] keys = { metroTile1, metroTile2, metroTile3, metroTile4, metroTile5, metroTile6,
+                metroTile7, metroTile8, metroTile9, metroTile10, metroTile11, metroTile12 };
+            for (int i = 0; i < keys.Length; i++)
+            {
+                keys[i].Location = new System.Drawing.Point(i < 9 ? 4 + 77 * (i / 3) : 4 + 77 * (i - 9), i < 9 ? new int[] { 74, 102, 132 }[i % 3] : 161);
+                keys[i].Size = new System.Drawing.Size(72, 26);
+                keys[i].Visible = true;
+            }
+            MetroFramework.Controls.MetroTile[] small = { metroTile61, metroTile62, metroTile63, metroTile64, metroTile65, metroTile66,
+                metroTile67, metroTile68, metroTile69, metroTile70, metroTile71, metroTile72 };
+            System.Drawing.Point[] places = { new System.Drawing.Point(686, 92), new System.Drawing.Point(686, 134), new System.Drawing.Point(686, 176),
+                new System.Drawing.Point(730, 92), new System.Drawing.Point(730, 134), new System.Drawing.Point(730, 176), new System.Drawing.Point(676, 47),
+                new System.Drawing.Point(712, 46), new System.Drawing.Point(747, 47), new System.Drawing.Point(810, 21), new System.Drawing.Point(810, 52),
+                new System.Drawing.Point(810, 83) };
+            for (int i = 0; i < small.Length; i++)
+            {
+                small[i].Location = places[i];
+                small[i].Size = i < 6 ? new System.Drawing.Size(38, 33) : i < 9 ? new System.Drawing.Size(29, i == 7 ? 32 : 31) : new System.Drawing.Size(26, 24);
+                small[i].Style = "White";
+            }
+        }
+
+        /// <summary>
+        /// Lays out the form for P812: the P812 picture of the layout picked in metroComboBox2 in
+        /// the tall box, the key tiles 1 to 12 on the same grid as P112, and the small tiles 61 to
+        /// 69 over the picture where the P812_2x3 layout in changemodel puts them (two columns of
+        /// three, then a narrow third column); 70 to 72 stay at the designer's places. Which tiles
+        /// are enabled is left to metroComboBox2_SelectedIndexChanged.
+        /// </summary>
+        public void changemodel4()
+        {
+            string layout = metroComboBox2.SelectedItem.ToString();
+            pictureBox1.Image = (System.Drawing.Image)global::TALBETO.Properties.Resources.ResourceManager.GetObject("P812_" + layout.ToLower());
+            pictureBox1.Enabled = false;
+            pictureBox1.Location = new System.Drawing.Point(649, 20);
+            pictureBox1.Size = new System.Drawing.Size(156, 262);
+            pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
+            MetroFramework.Controls.MetroTile[] keys = { metroTile1, metroTile2, metroTile3, metroTile4, metroTile5, metroTile6,
+                metroTile7, metroTile8, metroTile9, metroTile10, metroTile11, metroTile12 };
+            for (int i = 0; i < keys.Length; i++)
+            {
+                keys[i].Location = new System.Drawing.Point(i < 9 ? 4 + 77 * (i / 3) : 4 + 77 * (i - 9), i < 9 ? new int[] { 74, 102, 132 }[i % 3] : 161);
+                keys[i].Size = new System.Drawing.Size(72, 26);
+                keys[i].Visible = true;
+            }
+            MetroFramework.Controls.MetroTile[] small = { metroTile61, metroTile62, metroTile63, metroTile64, metroTile65, metroTile66,
+                metroTile67, metroTile68, metroTile69, metroTile70, metroTile71, metroTile72 };
+            System.Drawing.Point[] places = { new System.Drawing.Point(688, 86), new System.Drawing.Point(688, 134), new System.Drawing.Point(688, 182),
+                new System.Drawing.Point(730, 86), new System.Drawing.Point(730, 134), new System.Drawing.Point(730, 182), new System.Drawing.Point(775, 74),
+                new System.Drawing.Point(775, 109), new System.Drawing.Point(775, 145), new System.Drawing.Point(810, 21), new System.Drawing.Point(810, 52),
+                new System.Drawing.Point(810, 83) };
+            for (int i = 0; i < small.Length; i++)
+            {
+                small[i].Location = places[i];
+                small[i].Size = i < 6 ? new System.Drawing.Size(36, i % 3 == 2 ? 36 : 37) : i < 9 ? new System.Drawing.Size(29, i == 7 ? 32 : 31) : new System.Drawing.Size(26, 24);
+                small[i].Style = "White";
+            }
+        }
     }
 }

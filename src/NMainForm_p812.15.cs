@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using MetroFramework.Forms;
 using MetroFramework;
 using MetroFramework.Controls;
-using MetroFramework.Components;
 using Newtonsoft.Json;
 namespace TALBETO
 {

@@ -83,8 +83,40 @@ namespace TALBETO
         private MetroFramework.Controls.MetroTile metroTile1;
         private DataGridView dataGridView2;
 
+        // One frame: the READ request and every block import0 sends are 255 bytes.
         byte[] data = new byte[255];
         public int defaultmetro;
+        private System.IO.Ports.SerialPort port;
+        private string receiveString;
+        // Acknowledge of a written block ("OK").
+        private byte[] data_receiver = new byte[2];
+        // Reply to the READ request: with the 6-byte prefix import0 adds it makes the 116 bytes block 64 sends.
+        private byte[] data_receiver1 = new byte[110];
+        private string rparser;
+        private string rparser2;
+        private string replacestr;
+        public string error_stg = "";
+        private string error_tag = "ok";
+        public int burn = 0;
+        public int machstatus = 0;
+        private int counter = 0;
+        private Byte[] Buffer = new Byte[8];
+        private int Rcved = 0;
+        private int bit_8;
+        private int bit_9;
+        public int SelectTile = 0;
+        public string status1 = "first";
+        // "1" once a key's edits went into the grid and the file is not saved.
+        public string savestatus;
+        // Cells 0..122 of a template row; cell 122 is the note.
+        private const int MaxColumns = 123;
+        private char[] letters = new char[] {
+            '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'a', 'b', 'c', 'd', 'e', 'f',
+            'A', 'B', 'C', 'D', 'E', 'F', '-'
+         };
+        private NMainForm_p812 mainForm = null;
+        private System.Security.Cryptography.RijndaelManaged AES;
+        private System.Security.Cryptography.MD5CryptoServiceProvider MD5;
 
         private void metroButton9_Click(object sender, EventArgs e)
         {

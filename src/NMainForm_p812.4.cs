@@ -5,7 +5,6 @@ using MetroFramework.Forms;
 using System.IO.Ports;
 
 using MetroFramework.Controls;
-using MetroFramework.Components;
 using Microsoft.Win32;
 using System.Linq;
 
@@ -700,7 +699,7 @@ namespace TALBETO
                 // holds a value not matched above, its part stays empty and the string comes out
                 // shorter than eight bits.
                 string binaryString = byte2 + text6 + text5 + text4;
-                string text8 = this.BinaryStringToHexString(binaryString);
+                string text8 = BinaryStringToHexString(binaryString);
                 // Rows 1 through 63 all get the same serial byte, so the format chosen while
                 // editing one button applies to every button row in that range. Row 0 and rows 64
                 // and above are not touched here.

@@ -1,10 +1,7 @@
 #region Using directives
 
-using Communication;
-using MetroFramework.Components;
 using MetroFramework.Forms;
 using MetroFramework.Controls;
-using MySubClass;
 using System;
 
 using System.Windows.Forms;
@@ -12,7 +9,6 @@ using System.Windows.Forms;
 using System.IO;
 using MetroFramework;
 
-using University.IO;
 #endregion
 
 namespace TALBETO

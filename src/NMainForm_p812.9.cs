@@ -975,6 +975,17 @@ namespace TALBETO
                                     dataGridView1[115, 1].Value = ("112_3x4");
                                 }
                             }
+                            if (metroComboBox1.SelectedIndex == 3)
+                            {
+                                if (metroComboBox2.SelectedIndex == 0) { dataGridView1[115, 1].Value = ("812_1x1"); }
+                                if (metroComboBox2.SelectedIndex == 1) { dataGridView1[115, 1].Value = ("812_1x2"); }
+                                if (metroComboBox2.SelectedIndex == 2) { dataGridView1[115, 1].Value = ("812_1x3"); }
+                                if (metroComboBox2.SelectedIndex == 3) { dataGridView1[115, 1].Value = ("812_2x2"); }
+                                if (metroComboBox2.SelectedIndex == 4) { dataGridView1[115, 1].Value = ("812_2x3"); }
+                                if (metroComboBox2.SelectedIndex == 5) { dataGridView1[115, 1].Value = ("812_2x4"); }
+                                if (metroComboBox2.SelectedIndex == 6) { dataGridView1[115, 1].Value = ("812_3x3"); }
+                                if (metroComboBox2.SelectedIndex == 7) { dataGridView1[115, 1].Value = ("812_3x4"); }
+                            }
                         }
                         // Counts are stored in hex, with FF meaning none. "0" becomes FF, and any
                         // other count goes through transsixteen and addzero. Column 12, set during

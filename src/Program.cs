@@ -22,6 +22,9 @@ namespace TALBETO
             Form form;
             switch (args.Length == 1 ? args[0] : "")
             {
+                case "NMainForm_p812":
+                    form = new NMainForm_p812();
+                    break;
                 default:
                     form = new NMainForm_p112();
                     break;

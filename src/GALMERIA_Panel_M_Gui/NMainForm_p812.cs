@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-namespace GALMERIA_Panel_M_Gui
+namespace TALBETO
 {
     public partial class NMainForm_p812 : MetroFramework.Forms.MetroForm
     {
