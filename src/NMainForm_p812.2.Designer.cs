@@ -376,7 +376,6 @@ namespace TALBETO
 			 this.lblT1status.Name = "lblT1status";
 			 this.lblT1status.Size = new System.Drawing.Size(55, 25);
 			 this.lblT1status.TabIndex = 381;
-			 this.lblT1status.Text = "status";
 			 //comboModel
 			 this.comboModel.FormattingEnabled = true;
 			 this.comboModel.Location = new System.Drawing.Point(477, 222);
