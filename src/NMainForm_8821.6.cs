@@ -5,10 +5,6 @@ using System.Net.Sockets;
 using MetroFramework.Forms;
 using MetroFramework.Controls;
 using MetroFramework;
-using static Highpoint.Sputnik.Network.NetwConnection8821;
-using Highpoint.Sputnik.Expressions;
-using static Highpoint.Sputnik.Expressions.Global;
-using C8821G;
 using System.Xml.Serialization;
 using Newtonsoft.Json.Linq;
 

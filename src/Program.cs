@@ -22,6 +22,8 @@ namespace TALBETO
             Form form;
             switch (args.Length == 1 ? args[0] : "")
             {
+                case "NMainForm_8821":
+                    form = new NMainForm_8821(); break;
                 default:
                     form = new NMainForm_p112();
                     break;
