@@ -374,7 +374,7 @@ namespace TALBETO
                 string BuzzerTimer="00",CBuzzerTimer="00";
                 switch (comboBox1.Text)
                 {
-                    case "None": BuzzerTimer = "00"; break;
+                    case "None": BuzzerTimer = "FF"; break;
                     case "1S": BuzzerTimer = "01"; break;
                     case "2S": BuzzerTimer = "02"; break;
                     case "3S": BuzzerTimer = "03"; break;

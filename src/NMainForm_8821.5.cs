@@ -73,9 +73,9 @@ namespace TALBETO
         }
 
         /// <summary>
-        /// Parses hex to an int and writes it in binary without leading zeros. It then adds exactly
-        /// one "0" unless the result is already 8 characters: "80" gives "10000000", "7F" gives
-        /// "01111111", and "0F" gives "01111". Non-hex input throws FormatException.
+        /// Parses hex to an int and writes it in binary, left-padded with zeros to 8 characters:
+        /// "80" gives "10000000", "7F" gives "01111111", and "0F" gives "00001111". Non-hex input
+        /// throws FormatException.
         /// </summary>
         public string HexStringToBinaryString(string strHex)
         {
@@ -91,7 +91,7 @@ namespace TALBETO
             }
             else
             {
-                str3 = "0" + str2;
+                str3 = str2.PadLeft(8, '0');
             }
 
 
