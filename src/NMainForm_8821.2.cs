@@ -99,7 +99,7 @@ namespace TALBETO
             comboModel.Items.Add("DO-5685");
             comboModel.Items.Add("EZ-5645S");
             comboModel.Items.Add("EZ-L824F");
-            // Entry 0 is the placeholder that CallForm1_Click and comboBox_Action_SelectedIndexChanged skip.
+            // Entry 0 is the placeholder that CallForm1_Click skips.
             comboBox_Action.Items.Add("Function");
             comboModel.SelectedIndex = 0;
             comboBox_Action.SelectedIndex = 0;
@@ -162,15 +162,9 @@ namespace TALBETO
             metroButton5.Click += new EventHandler(metroButton5_Click);
             BtnTest.Click += new EventHandler(BtnTest_Click);
             metroButton4.Click += new EventHandler(metroButton4_Click);
-            metroButton2.Click += new EventHandler(metroButton2_Click);
             metroComboBox1.SelectedIndexChanged += new EventHandler(metroComboBox1_SelectedIndexChanged);
             metroTrackBar1.Scroll += new EventHandler(metroTrackBar1_Scroll);
             openFileDialog1.FileOk += new CancelEventHandler(openFileDialog1_FileOk);
-            checkBox2.CheckedChanged += new EventHandler(checkBox2_CheckedChanged);
-            checkBox3.CheckedChanged += new EventHandler(checkBox3_CheckedChanged);
-            metroTextBox7.KeyPress += new KeyPressEventHandler(metroTextBox7_KeyPress);
-            comboBox_Action.SelectedIndexChanged += new EventHandler(comboBox_Action_SelectedIndexChanged);
-            cmbcopy.SelectedIndexChanged += new EventHandler(cmbcopy_SelectedIndexChanged);
 
             // 8821 in its 2X4 layout, as the designer's picture shows.
             metroComboBox1.Items.Add("8821");
