@@ -463,7 +463,7 @@ namespace TALBETO
         /// <summary>
         /// Lays out the form for P112: the picture of the layout picked in metroComboBox2, the key
         /// tiles 1 to 12 and the small tiles 61 to 72 back at the designer's places (8821 and 9821
-        /// move them). Which tiles are enabled is left to metroComboBox2_SelectedIndexChanged.
+        /// move them), and the layout's tiles enabled again after btnmodel's colour reset.
         /// </summary>
         public void changemodel3()
         {
@@ -491,7 +491,9 @@ namespace TALBETO
                 small[i].Location = places[i];
                 small[i].Size = i < 6 ? new Size(38, 33) : i < 9 ? new Size(29, i == 7 ? 32 : 31) : new Size(26, 24);
                 small[i].Style = "White";
+                small[i].Visible = true;
             }
+            metroComboBox2_SelectedIndexChanged(metroComboBox2, EventArgs.Empty);
         }
 
     }

@@ -1092,10 +1092,6 @@ namespace TALBETO
                     {
                         dataGridView1.Rows[SelectTile].Cells[119].Value = "OK";
                     }
-                    // The relay combo is reset only after column 8 and column 119 have been
-                    // computed from it. Resetting it earlier would change which branch sets column
-                    // 119.
-                    cmbrelay.SelectedIndex = 0;
 
                     metroTile1.Text = strparser(1);
                     metroTile2.Text = strparser(2);

@@ -140,6 +140,8 @@ namespace TALBETO
             metroComboBox1.Items.AddRange(new object[] { "8821", "9821", "P112" });
             metroComboBox1.SelectedIndex = 2;
             metroComboBox2.SelectedIndex = 4;
+            // The designer's placeholder text would make getdata skip loading key 1.
+            lblT1status.Text = "";
             getdata(1);
             metroTile1.Style = "Green";
             metroTile61.Style = "Green";
