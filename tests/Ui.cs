@@ -89,7 +89,10 @@ namespace TALBETO.Tests
                                 answer = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
                             }
                             Button[] buttons = (Button[])f.GetType().GetField("buttons", Any).GetValue(f);
-                            Button b = buttons.FirstOrDefault(x => x != null && x.DialogResult == answer) ?? buttons.First(x => x != null);
+                            // Mono's message box buttons carry no DialogResult: find them by their text ("Yes", "No" ...).
+                            Button b = buttons.FirstOrDefault(x => x != null && x.DialogResult == answer)
+                                ?? buttons.FirstOrDefault(x => x != null && x.Text.Replace("&", "") == answer.ToString())
+                                ?? buttons.First(x => x != null);
                             f.BeginInvoke(new MethodInvoker(b.PerformClick));
                         }
                         else if (type.EndsWith("DialogForm") && file != null)
