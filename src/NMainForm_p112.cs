@@ -157,6 +157,7 @@ namespace TALBETO
         {
             error_stg = "";
             burn = 0;
+            machstatus = 0;
             string o = (string)ob;
 
 
@@ -254,7 +255,9 @@ namespace TALBETO
                     error_tag = "2";
                     if (error_stg == "")
                     {
-                        MessageBox.Show( "版本錯誤" );
+                        // In a finally block, so that the UI's Abort of this thread after 3.2 s waits
+                        // until the box is closed (as for a native message box).
+                        try { } finally { MessageBox.Show( "版本錯誤" ); }
                         error_stg = "1";
                     }
                     port.Close();
@@ -374,7 +377,9 @@ namespace TALBETO
                     // Completion is reported only after block 64's reply loop.
                     if (burn == 64)
                     {
-                        MessageBox.Show("載入完成");
+                        // Shown inside a finally block: the UI aborts this thread once machstatus is 64,
+                        // and the abort must wait until the box is closed (as for a native message box).
+                        try { } finally { MessageBox.Show("載入完成"); }
                         machstatus = 64;
                     }
                     if (data_receiver == null)
@@ -557,12 +562,10 @@ namespace TALBETO
                     }
                     catch
                     {
-                        Thread.ResetAbort();
                         MessageBox.Show(new Form { TopMost = true, TopLevel = true }, "載入失敗");
                         label1.Text = "載入失敗";
                         return;
                     }                 
-                    Thread.ResetAbort();
                     MessageBox.Show(new Form { TopMost = true, TopLevel = true }, "載入失敗");
                     label1.Text = "載入失敗";
                     return;
@@ -575,8 +578,7 @@ namespace TALBETO
                 for (int i = 0; i < 200; i++)
                 {
                     progressBar2.Visible = true;
-                    // progressBar2.Maximum must be at least 199. Otherwise setting Value throws,
-                    // and the outer catch ends the wait.
+                    // progressBar2.Maximum is 199, the last tick.
                     progressBar2.Value = i;
                     Thread.Sleep(100);
                     int checkp= i - machstatus;
