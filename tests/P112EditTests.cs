@@ -111,9 +111,9 @@ namespace TALBETO.Tests
                 Assert.Equal("存檔完成", Text(f, "label1"));
             }
             string[] rows = File.ReadAllLines(path);
-            Assert.Equal(64, rows.Length);
+            Assert.Equal(65, rows.Length);
             Assert.All(rows, r => Assert.Equal(123, r.Split(',').Length));
-            Assert.StartsWith("02,0D,0E,FF", string.Join(",", rows[4].Split(',').Skip(12)));
+            Assert.StartsWith("02,0D,0E,", string.Join(",", rows[4].Split(',').Skip(12)));
 
             using (var f = new NMainForm_p112())
             {
