@@ -89,8 +89,10 @@ namespace TALBETO.Tests
                                 answer = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
                             }
                             Button[] buttons = (Button[])f.GetType().GetField("buttons", Any).GetValue(f);
-                            // Mono's message box buttons carry no DialogResult: their text names the answer.
-                            Button b = buttons.FirstOrDefault(x => x != null && (x.DialogResult == answer || x.Text.Replace("&", "") == answer.ToString())) ?? buttons.First(x => x != null);
+                            // Mono's message box buttons carry no DialogResult: find them by their text ("Yes", "No" ...).
+                            Button b = buttons.FirstOrDefault(x => x != null && x.DialogResult == answer)
+                                ?? buttons.FirstOrDefault(x => x != null && x.Text.Replace("&", "") == answer.ToString())
+                                ?? buttons.First(x => x != null);
                             f.BeginInvoke(new MethodInvoker(b.PerformClick));
                         }
                         else if (type.EndsWith("DialogForm") && file != null)
