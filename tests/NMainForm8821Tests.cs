@@ -229,7 +229,7 @@ namespace TALBETO.Tests
                 using (new Ui.Dialogs(path))
                     Ui.Click(f, "metroButton5_Click");
                 string[] lines = File.ReadAllLines(path);
-                Assert.Equal(64, lines.Length);
+                Assert.Equal(65, lines.Length);
                 Assert.All(lines, l => Assert.Equal(123, l.Split(',').Length));
                 Assert.Equal("GATE", lines[7].Split(',')[119]);
             }
@@ -318,7 +318,7 @@ namespace TALBETO.Tests
             using (var f = Open())
             {
                 Ui.Get<ComboBox>(f, "SelBaudrate").SelectedItem = "2400";
-                Assert.All(Enumerable.Range(1, 63), r => Assert.Equal("28", Cell(f, r, 7)));
+                Assert.All(Enumerable.Range(1, 64), r => Assert.Equal("28", Cell(f, r, 7)));
                 Assert.Equal("58", Cell(f, 0, 7));
                 using (new Ui.Dialogs(path))
                     Ui.Click(f, "BtnTest_Click");
@@ -336,6 +336,38 @@ namespace TALBETO.Tests
                 Assert.Equal("00", Cell(f, 3, 7));
                 Ui.Click(f, "metroTile3_Click");
                 Assert.Equal("1200", Ui.Get<ComboBox>(f, "SelBaudrate").SelectedItem);
+            }
+        }
+    
+
+        [Fact]
+        public void FunctionDialogPutsItsFrameInTheTxBoxAndStoringWritesIt()
+        {
+            using (var f = Open())
+            {
+                Ui.Click(f, "metroTile2_Click");
+                var action = Ui.Get<ComboBox>(f, "comboBox_Action");
+                // The placeholder entry opens nothing.
+                Ui.Click(f, "CallForm1_Click");
+                Assert.Empty(Application.OpenForms.OfType<FSingle_8821>());
+
+                Ui.Get<ComboBox>(f, "comboModel").SelectedIndex = 1;
+                Assert.Equal(new object[] { "Function", "單控", "電源" }, action.Items.Cast<object>());
+                action.SelectedIndex = 2;
+                Ui.Click(f, "CallForm1_Click");
+                Assert.Equal(0, action.SelectedIndex);
+                using (FSingle_8821 dialog = Application.OpenForms.OfType<FSingle_8821>().Single())
+                {
+                    Assert.Equal("", f.tbx);
+                    dialog.Controls.OfType<MetroTextBox>().Single().Text = "3";
+                    dialog.Controls.OfType<MetroComboBox>().Single().SelectedIndex = 1;
+                    dialog.Controls.OfType<MetroButton>().Single(b => b.Text == "確定").PerformClick();
+                    Assert.True(dialog.IsDisposed);
+                }
+                Assert.Equal("A6-00-00-57-01-03-00-00-00-FE", f.tbx);
+
+                Ui.Click(f, "metroButton1_Click");
+                Assert.Equal("0A-A6-00-00-57-01-03-00-00-00-FE", string.Join("-", Enumerable.Range(12, 11).Select(i => Cell(f, 2, i))));
             }
         }
     }
