@@ -383,11 +383,12 @@ namespace TALBETO
             }
 
 
-            // Cell 8 holds the relay. "FF" maps to index 0, and "01" to "08" map to indexes 1 to
-            // 8. Any other value keeps the previous selection.
+            // Cell 8 holds the relay. "FF" and "00" (None as this form stores it) map to index 0,
+            // and "01" to "08" map to indexes 1 to 8. Any other value keeps the previous selection.
             switch (ReadDataGrid(column, 8))
             {
                 case "FF":
+                case "00":
                     cmbrelay.SelectedIndex = 0;
                     break;
                 case "01":
