@@ -594,7 +594,7 @@ namespace TALBETO
         /// <summary>
         /// Lays out the form for P112: the picture of the layout picked in metroComboBox2, the key
         /// tiles 1 to 12 and the small tiles 61 to 72 back at the designer's places (8821 and 9821
-        /// move them). Which tiles are enabled is left to metroComboBox2_SelectedIndexChanged.
+        /// move them) and shown. Which tiles are enabled is left to metroComboBox2_SelectedIndexChanged.
         /// </summary>
         public void changemodel3()
         {
@@ -623,6 +623,7 @@ namespace TALBETO
                 small[i].Location = places[i];
                 small[i].Size = i < 6 ? new System.Drawing.Size(38, 33) : i < 9 ? new System.Drawing.Size(29, i == 7 ? 32 : 31) : new System.Drawing.Size(26, 24);
                 small[i].Style = "White";
+                small[i].Visible = true;
             }
         }
 
@@ -630,8 +631,8 @@ namespace TALBETO
         /// Lays out the form for P812: the P812 picture of the layout picked in metroComboBox2 in
         /// the tall box, the key tiles 1 to 12 on the same grid as P112, and the small tiles 61 to
         /// 69 over the picture where the P812_2x3 layout in changemodel puts them (two columns of
-        /// three, then a narrow third column); 70 to 72 stay at the designer's places. Which tiles
-        /// are enabled is left to metroComboBox2_SelectedIndexChanged.
+        /// three, then a narrow third column), all shown; 70 to 72 stay at the designer's places.
+        /// Which tiles are enabled is left to metroComboBox2_SelectedIndexChanged.
         /// </summary>
         public void changemodel4()
         {
@@ -660,6 +661,7 @@ namespace TALBETO
                 small[i].Location = places[i];
                 small[i].Size = i < 6 ? new System.Drawing.Size(36, i % 3 == 2 ? 36 : 37) : i < 9 ? new System.Drawing.Size(29, i == 7 ? 32 : 31) : new System.Drawing.Size(26, 24);
                 small[i].Style = "White";
+                small[i].Visible = true;
             }
         }
     }

@@ -1392,6 +1392,7 @@ namespace TALBETO
 			 this.dataGridView2.Visible = false;
 			 //progressBar2
 			 this.progressBar2.Location = new System.Drawing.Point(233, 12);
+			 this.progressBar2.Maximum = 199;
 			 this.progressBar2.Name = "progressBar2";
 			 this.progressBar2.Size = new System.Drawing.Size(349, 23);
 			 this.progressBar2.TabIndex = 21284;

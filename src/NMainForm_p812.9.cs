@@ -862,9 +862,6 @@ namespace TALBETO
                         else if (this.metroTextBox1.Text != "") { dataGridView1[119, this.SelectTile].Value = "OK"; }
                         else if (this.cmbrelay.SelectedIndex != 0) dataGridView1[119, this.SelectTile].Value = "OK";
 
-                        // The relay selector goes back to index 0 after column 8 was written, so
-                        // the next key starts with no relay action.
-                        cmbrelay.SelectedIndex = 0;
                         this.metroTile1.Text = this.strparser(1);
                         this.metroTile2.Text = this.strparser(2);
                         this.metroTile3.Text = this.strparser(3);

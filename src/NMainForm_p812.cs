@@ -492,7 +492,10 @@ namespace TALBETO
                     // acknowledged.
                     if (burn == 64)
                     {
-                        MessageBox.Show("載入完成");
+                        // Shown inside a finally block: the UI aborts this thread once machstatus is
+                        // 64, and the abort must wait until the box is closed (as for a native
+                        // message box).
+                        try { } finally { MessageBox.Show("載入完成"); }
                         machstatus = 64;
                     }
 
@@ -673,7 +676,6 @@ namespace TALBETO
                     }
                     catch
                     {
-                        Thread.ResetAbort();
                         System.Windows.Forms.Form form1 = new System.Windows.Forms.Form()
                         {
                             TopMost = true,
@@ -686,7 +688,6 @@ namespace TALBETO
                     }
 
 
-                    Thread.ResetAbort();
                     System.Windows.Forms.Form form = new System.Windows.Forms.Form()
                     {
                         TopMost = true,

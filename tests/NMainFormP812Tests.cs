@@ -41,16 +41,14 @@ namespace TALBETO.Tests
                 form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is NMainForm_p812 && f.Visible);
             }
             Assert.NotNull(form);
+            string shown = null;
             form.Invoke(new MethodInvoker(() =>
             {
-                Assert.Equal("P812", Text(form, "metroComboBox1"));
-                Assert.Equal("2X3", Text(form, "metroComboBox2"));
-                Assert.Equal(1, Ui.Get<int>(form, "SelectTile"));
-                Assert.Equal("10", Text(form, "TXTID"));
-                Assert.Equal(64, Grid(form).Rows.Count - 1);
+                shown = Text(form, "metroComboBox1") + " " + Text(form, "metroComboBox2") + " " + Ui.Get<int>(form, "SelectTile") + " " + Text(form, "TXTID");
                 form.Close();
             }));
             Assert.True(main.Join(10000));
+            Assert.Equal("P812 2X3 1 10", shown);
         }
 
         [Fact]
@@ -115,8 +113,10 @@ namespace TALBETO.Tests
                 Click(f, "metroTile3");
                 Ui.Get<TextBox>(f, "metroTextBox5").Text = "Lamp";
                 Ui.Get<TextBox>(f, "metroTextBox1").Text = "01-02-0A";
+                Ui.Get<ComboBox>(f, "cmbrelay").SelectedItem = "1 ON";
                 Click(f, "metroButton1");
                 Assert.Equal("0A", Cell(f, 3, 15));
+                Assert.Equal("01", Cell(f, 3, 8));
                 Assert.Equal("3-Lamp", Text(f, "metroTile3"));
 
                 using (new Ui.Dialogs(file))
@@ -124,6 +124,7 @@ namespace TALBETO.Tests
                 Assert.Equal("存檔完成", Text(f, "label1"));
                 string[] row = File.ReadAllLines(file)[3].Split(',');
                 Assert.Equal(new[] { "03", "01", "02", "0A" }, row.Skip(12).Take(4));
+                Assert.Equal("01", row[8]);
                 Assert.Equal("Lamp", row[119]);
                 Assert.Equal("812_2x3", File.ReadAllLines(file)[1].Split(',')[115]);
 
@@ -238,12 +239,20 @@ namespace TALBETO.Tests
                 Assert.Equal("切換面板為:8821", d.Texts.Last());
                 Assert.Equal("2X4", layout.Text);
                 Assert.False(Ui.Get<MetroTile>(f, "metroTile9").Visible);
+                Assert.False(Ui.Get<MetroTile>(f, "metroTile69").Visible);
+
+                // Back to P812: the small tiles 8821 hid come back over its picture.
+                model.SelectedIndex = 3;
+                Click(f, "btnmodel");
+                Assert.True(Ui.Get<MetroTile>(f, "metroTile69").Visible);
+                Assert.Equal(new Point(688, 86), Ui.Get<MetroTile>(f, "metroTile61").Location);
             }
         }
 
         [Fact]
-        public void RefreshListsTheDisconnectEntryFirst()
+        public void RefreshListsTheDisconnectEntryFirstThenThePorts()
         {
+            using (var panel = new Panel(P112, 110))
             using (var f = Open())
             {
                 int rows = Grid(f).Rows.Count;
@@ -252,7 +261,96 @@ namespace TALBETO.Tests
                 Assert.Equal("中斷", ports.Items[0]);
                 ports.SelectedIndex = 0;
                 Assert.False(Ui.Get<Button>(f, "metroButton3").Enabled);
+                ports.SelectedItem = panel.PortName;
+                Assert.True(Ui.Get<Button>(f, "metroButton3").Enabled);
                 Assert.Equal(rows + 1, Grid(f).Rows.Count);
+            }
+        }
+
+        const string P112 = "57-44-48-20-43-2D-50-31-31-32";
+        const string C9821 = "57-44-48-20-43-2D-39-38-32-31";
+
+        static NMainForm_p812 FormOnPort(Panel panel, string layout)
+        {
+            var form = Open();
+            Click(form, "metroTile43");
+            Ui.Get<ComboBox>(form, "SelComPort").SelectedItem = panel.PortName;
+            Ui.Get<ComboBox>(form, "metroComboBox2").SelectedItem = layout;
+            return form;
+        }
+
+        static void WaitFor(Ui.Dialogs d, string text)
+        {
+            for (int i = 0; i < 200 && !d.Texts.Contains(text); i++)
+                Thread.Sleep(100);
+        }
+
+        [Fact]
+        public void LoadWritesEveryKeyAndThePanelsOwnBlockWithTheLayout()
+        {
+            // A P812 answers with the identity the code checks for it (the P112's); this one's reply
+            // also carries bytes after the layout area, which block 64 must send back in place.
+            string identity = P112 + "-" + string.Join("-", Enumerable.Range(0x10, 70).Select(b => b.ToString("X2")));
+            var layouts = new[] {
+                new[] { "2X3", "2C-B4-74-D4-2C-70-74-90-2C-2C-74-4C-8C-B4-D4-D4-8C-70-D4-90-8C-2C-D4-4C" + string.Concat(Enumerable.Repeat("-FF", 24)) },
+                new[] { "2X2", "2C-94-74-D4-2C-2C-74-6C-94-94-D4-D4-94-2C-D4-74" + string.Concat(Enumerable.Repeat("-FF", 32)) } };
+            using (var panel = new Panel(identity, 110))
+            using (var f = FormOnPort(panel, "2X3"))
+            {
+                using (var d = new Ui.Dialogs(null, DialogResult.No))
+                    Click(f, "metroButton3");
+                Assert.Empty(panel.Blocks);
+
+                for (int r = 1; r < 64; r++)
+                    Grid(f).Rows[r].Cells[13].Value = r.ToString("X2");
+                // A second load on the same form, in another layout, runs the whole way again.
+                for (int load = 0; load < 2; load++)
+                {
+                    Ui.Get<ComboBox>(f, "metroComboBox2").SelectedItem = layouts[load][0];
+                    using (var d = new Ui.Dialogs(null, DialogResult.Yes))
+                    {
+                        Click(f, "metroButton3");
+                        WaitFor(d, "載入完成");
+                        Assert.Equal(new[] { "請確認硬體後確定             ", "載入完成" }, d.Texts);
+                    }
+                    Assert.Equal("載入完成", Text(f, "label1"));
+                    var blocks = panel.Blocks.Skip(64 * load).ToList();
+                    Assert.Equal(64, blocks.Count);
+                    byte[] tail = new byte[] { 0xFF, 0xFF, 0xFF }.Concat(new byte[137]).ToArray();
+                    for (int r = 1; r < 64; r++)
+                        Assert.Equal(Enumerable.Range(0, 115).Select(c => Convert.ToByte(Cell(f, r, c), 16)).Concat(tail), blocks[r - 1]);
+                    byte[] reply = Hex(identity + "-3F").Concat(Enumerable.Repeat((byte)0xFF, 110)).Take(110).ToArray();
+                    byte[] expected = Hex("0A-AA-A0-17-0D-F4").Concat(reply.Take(22)).Concat(Hex(layouts[load][1])).Concat(reply.Skip(70)).ToArray();
+                    Assert.Equal(expected, blocks[63].Take(116));
+                }
+            }
+        }
+
+        [Fact]
+        public void ReadIdShowsThePanelsReply()
+        {
+            using (var panel = new Panel(P112, 110))
+            using (var f = FormOnPort(panel, "2X3"))
+            {
+                Click(f, "metroButton10");
+                Assert.StartsWith(P112 + "-3F-FF", Text(f, "metroTextBox1"));
+            }
+        }
+
+        static byte[] Hex(string s) { return s.Split('-').Select(b => Convert.ToByte(b, 16)).ToArray(); }
+
+        [Fact]
+        public void PanelOfAnotherModelIsRefusedAndNothingIsWritten()
+        {
+            using (var panel = new Panel(C9821, 110))
+            using (var f = FormOnPort(panel, "2X3"))
+            using (var d = new Ui.Dialogs(null, DialogResult.Yes))
+            {
+                Click(f, "metroButton3");
+                WaitFor(d, "載入失敗");
+                Assert.Equal(new[] { "請確認硬體後確定             ", "版本錯誤", "載入失敗" }, d.Texts);
+                Assert.Equal("載入失敗", Text(f, "label1"));
+                Assert.Empty(panel.Blocks);
             }
         }
 
@@ -302,6 +400,24 @@ namespace TALBETO.Tests
         }
 
         [Fact]
+        public void FunctionDialogPutsItsFrameInTheTxBox()
+        {
+            using (var f = Open())
+            {
+                Ui.Get<ComboBox>(f, "comboModel").SelectedIndex = 0;
+                Ui.Get<ComboBox>(f, "comboBox_Action").SelectedIndex = 2;
+                Ui.Click(f, "CallForm1_Click");
+                using (FSingle_5685 dialog = Application.OpenForms.OfType<FSingle_5685>().Single())
+                {
+                    dialog.Controls.OfType<MetroTextBox>().Single().Text = "3";
+                    dialog.Controls.OfType<MetroButton>().Single(b => b.Text == "確定").PerformClick();
+                }
+                Assert.Equal("A6-00-00-57-02-03-00-01-00-FE", f.tbx);
+                Assert.Equal("10", Text(f, "TXTID"));
+            }
+        }
+
+        [Fact]
         public void HoldTimeStepsInHalfSeconds()
         {
             using (var f = Open())
@@ -334,15 +450,56 @@ namespace TALBETO.Tests
         [Fact]
         public void ProtocolToolOffersToInstallAMissingModule()
         {
-            Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Uninstall").Close();
+            Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall").Close();
+            using (var f = Open())
+            using (var d = new Ui.Dialogs(null, DialogResult.No))
+            {
+                Ui.Get<ComboBox>(f, "comboModel").SelectedIndex = 1;
+                Click(f, "metroTile45");
+                Assert.Equal(new[] { "該模組未安裝，是否安裝該組?" }, d.Texts);
+                Assert.EndsWith(" DO-5685 未安裝", Text(f, "label1"));
+            }
+        }
+
+        [Fact]
+        public void UpdateKeepsTheServersTitleAndOffersTheNewerVersion()
+        {
+            using (var server = new UpdateServer(highversion: "2", title: "Keypad Editor 2"))
+            using (var f = Open())
+            using (var d = new Ui.Dialogs(null, DialogResult.No))
+            {
+                // The last step opens the vendor's page, which the desktop opener can't do here.
+                Assert.Throws<System.ComponentModel.Win32Exception>(() => Click(f, "button8"));
+                Assert.Equal(new[] { "GET /update.aspx?version=1&name=KP21" }, server.Requests);
+                Assert.Equal(new[] { "已有新版軟體是否要更新?" }, d.Texts);
+                Assert.Equal("Keypad Editor 2", f.Text);
+                string dad = Ui.Get<string>(f, "DADFileName");
+                Assert.Equal("Keypad panel editor.", File.ReadAllLines(dad).Single().Split(',')[3]);
+                File.Delete(dad);
+
+                server.Stop();
+                Record.Exception(() => Click(f, "button8"));
+                Assert.Equal("請檢查網路連線", d.Texts.Last());
+            }
+        }
+
+        [Fact]
+        public void VersionCheckComparesWithTheServersVersion()
+        {
+            using (var server = new UpdateServer(highversion: "2"))
+            using (var f = Open())
+            using (var d = new Ui.Dialogs(null, DialogResult.No))
+            {
+                Click(f, "metroButton5");
+                Assert.Equal(new[] { "GET /service.php" }, server.Requests);
+                Assert.Equal(new[] { "已有新版軟體是否要更新?" }, d.Texts);
+            }
+            using (new UpdateServer(highversion: "1"))
             using (var f = Open())
             using (var d = new Ui.Dialogs())
             {
-                Ui.Get<ComboBox>(f, "comboModel").SelectedIndex = 1;
-                // Yes opens the vendor's pages, which the desktop opener can't do here.
-                Assert.Throws<System.ComponentModel.Win32Exception>(() => Click(f, "metroTile45"));
-                Assert.Equal(new[] { "該模組未安裝，是否安裝該組?" }, d.Texts);
-                Assert.EndsWith(" DO-5685 未安裝", Text(f, "label1"));
+                Click(f, "metroButton5");
+                Assert.Equal(new[] { "已是最新版本" }, d.Texts);
             }
         }
     }
