@@ -21,10 +21,9 @@ namespace TALBETO
             {
                 if (MessageBox.Show("是否另存新檔?", "提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    // Reset the marker before triggering BtnTest, so the next open counts as the
-                    // first.
+                    // Reset the marker before saving as, so the next open counts as the first.
                     label2.Text = "default";
-                    BtnTest.PerformClick();
+                    OtherToolStripMenuItem_Click(sender, e);
                 }
                 else
                 {

@@ -4,11 +4,53 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Configuration;
 using System.Diagnostics;
+using System.IO.Ports;
+using System.Security.Cryptography;
 
 namespace TALBETO
 {
     public partial class NMainForm_9821 : MetroFramework.Forms.MetroForm
     {
+        public static Connect conn;
+        protected string FileName;
+        protected string DADFileName;
+        protected bool Modified;
+        public string model;
+        public string version;
+        public string Title;
+        public string readme;
+        public string readme2;
+        public string Defurl;
+        // One frame: the READ request and each block are 116 bytes (cell 115 is sent as FF).
+        private byte[] data = new byte[0x74];
+        private SerialPort port;
+        private string receiveString;
+        // Acknowledge of a written block ("OK").
+        private byte[] data_receiver = new byte[2];
+        // Reply to the READ request: the panel's identity and 3F, then the rest of its frame.
+        private byte[] data_receiver1 = new byte[20];
+        public string error_stg = "";
+        private string error_tag = "ok";
+        public int burn = 0;
+        public int machstatus = 0;
+        private int counter = 0;
+        private Byte[] Buffer = new Byte[8];
+        private int Rcved = 0;
+        private int bit_8;
+        private int bit_9;
+        public int SelectTile = 0;
+        public string status1 = "first";
+        public int defaultmetro = 1;
+        // Cells 0..122 of a template row; cell 122 is the note.
+        private const int MaxColumns = 123;
+        private char[] letters = new char[] {
+            '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'a', 'b', 'c', 'd', 'e', 'f',
+            'A', 'B', 'C', 'D', 'E', 'F', '-'
+         };
+        private NMainForm_9821 mainForm = null;
+        private RijndaelManaged AES;
+        private MD5CryptoServiceProvider MD5;
+
         private void metroButton9_Click(object sender, EventArgs e)
         {
         }
@@ -452,7 +494,8 @@ namespace TALBETO
             if (status1 != "first")
             {
                 savetemp(defaultmetro);
-                defaultmetro = column;
+                // A TX format error leaves its key's number in lblT1status: that key stays the one edited.
+                if (lblT1status.Text == "") defaultmetro = column;
 
             }
             else

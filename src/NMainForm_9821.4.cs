@@ -4,7 +4,6 @@ using System.IO.Ports;
 using System.Timers;
 using MetroFramework;
 using MetroFramework.Forms;
-using MetroFramework.Components;
 using MetroFramework.Controls;
 
 
@@ -673,6 +672,8 @@ namespace TALBETO
 
 
             SelectTile = column;
+            // The next change of key stores the editor into this row.
+            defaultmetro = column;
             try
             {
                 string reply = "";

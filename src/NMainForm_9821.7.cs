@@ -1,6 +1,5 @@
 namespace TALBETO
 {
-    using MetroFramework.Components;
     using MetroFramework.Forms;
     using Newtonsoft.Json;
     using System;
@@ -392,7 +391,7 @@ namespace TALBETO
                 // "01011000", which is 0x58 as a byte. An unlisted choice adds no bits, so the
                 // string comes out shorter than 8.
                 string serialBits = baudBits + stopBits + dataBits + parityBits;
-                string serialHex = this.BinaryStringToHexString(serialBits);
+                string serialHex = BinaryStringToHexString(serialBits);
 
                 // The serial setting and cell 9 are written to every row from 1 to 63, so the last
                 // save decides them for all buttons. Row 0 is never written. Rows 64 and up get no

@@ -6,7 +6,6 @@ using System.DirectoryServices;
 using System.Threading;
 using Microsoft.Win32;
 using System.Drawing.Text;
-using MetroFramework.Components;
 using MetroFramework.Controls;
 using Newtonsoft.Json;
 
@@ -316,7 +315,7 @@ namespace TALBETO
         }
         private void btnmodel_Click(object sender, EventArgs e)
         {
-            changemodel();
+            changemodel2();
         }
 
         #endregion

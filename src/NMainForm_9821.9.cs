@@ -8,7 +8,6 @@ using MetroFramework.Controls;
 using MetroFramework.Drawing;
 using Newtonsoft.Json;
 using System.Timers;
-using SymeVel.Models;
 using System.Xml.Serialization;
 
 namespace TALBETO

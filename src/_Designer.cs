@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using C940F0;
 
 namespace TALBETO
 {

@@ -10,8 +10,8 @@ using System.Net;
 using System.Configuration;
 using Newtonsoft.Json;
 
-namespace PanelEditor {
-    public partial class MainForm : MetroFramework.Forms.MetroForm {
+namespace TALBETO {
+    public partial class NMainForm_9821 : MetroFramework.Forms.MetroForm {
 
         //metroTile44 Reademe
         void metroTile44_Click(object sender, EventArgs e) {
