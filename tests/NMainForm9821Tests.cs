@@ -1,0 +1,326 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using MetroFramework.Controls;
+using Microsoft.Win32;
+using Xunit;
+
+namespace TALBETO.Tests
+{
+    /// <summary>
+    /// The 8821/9821 keypad editor (NMainForm_9821), opened as Program opens it, driven through its own handlers.
+    /// </summary>
+    public class NMainForm9821Tests
+    {
+        static string Cell(Form f, int row, int cell)
+        {
+            return (string)Ui.Get<DataGridView>(f, "dataGridView1").Rows[row].Cells[cell].Value;
+        }
+
+        static void SetCell(Form f, int row, int cell, string value)
+        {
+            Ui.Get<DataGridView>(f, "dataGridView1").Rows[row].Cells[cell].Value = value;
+        }
+
+        static string[] Cells(Form f, int row, int from, int to)
+        {
+            return Enumerable.Range(from, to - from + 1).Select(c => Cell(f, row, c)).ToArray();
+        }
+
+        static string Tx(Form f) { return Ui.Get<MetroTextBox>(f, "metroTextBox1").Text; }
+
+        /// <summary>A template file whose given cells ("row,cell" → value) differ from Template.DAT.</summary>
+        static string Dat(string name, params string[] changes)
+        {
+            string[][] rows = File.ReadAllLines("Template.DAT").Select(l => l.Split(',')).ToArray();
+            for (int i = 0; i < changes.Length; i += 2)
+            {
+                int[] at = changes[i].Split(',').Select(int.Parse).ToArray();
+                rows[at[0]][at[1]] = changes[i + 1];
+            }
+            string path = Path.GetFullPath(name);
+            File.WriteAllLines(path, rows.Select(r => string.Join(",", r)));
+            return path;
+        }
+
+        static void OpenFile(Form f, string path, params DialogResult[] answers)
+        {
+            using (new Ui.Dialogs(path, answers))
+                Ui.Click(f, "OpenToolStripMenuItem_Click");
+        }
+
+        [Fact]
+        public void StartShowsKey1AndLeavingItKeepsItsCode()
+        {
+            using (var f = new NMainForm_9821())
+            {
+                Assert.Equal("A6-00-00-57-02-00-00-01-00-FE", Tx(f));
+                Ui.Click(f, "metroTile2_Click");
+                Assert.Equal(new[] { "0A", "A6", "00" }, Cells(f, 1, 12, 14));
+            }
+        }
+
+        [Fact]
+        public void SelectingAKeyShowsItsRow()
+        {
+            using (var f = new NMainForm_9821())
+            {
+                SetCell(f, 3, 12, "03"); SetCell(f, 3, 13, "11"); SetCell(f, 3, 14, "22"); SetCell(f, 3, 15, "33");
+                SetCell(f, 3, 116, "3"); SetCell(f, 3, 119, "Lamp");
+                Ui.Click(f, "metroTile3_Click");
+                Assert.Equal("11-22-33", Tx(f));
+                Assert.Equal("Lamp", Ui.Get<TextBox>(f, "metroTextBox5").Text);
+                Assert.Equal(3, Ui.Get<int>(f, "SelectTile"));
+                Assert.Equal(MetroFramework.MetroColorStyle.Green, Ui.Get<MetroTile>(f, "metroTile3").Style);
+            }
+        }
+
+        [Fact]
+        public void StoreWritesTheKeyIntoItsRow()
+        {
+            using (var f = new NMainForm_9821())
+            {
+                Ui.Click(f, "metroTile2_Click");
+                Ui.Get<MetroTextBox>(f, "metroTextBox1").Text = "01-02-0A";
+                Ui.Get<MetroTextBox>(f, "metroTextBox7").Text = "4F";
+                Ui.Get<TextBox>(f, "metroTextBox5").Text = "Door";
+                Ui.Click(f, "metroButton1_Click");
+                Assert.Equal(new[] { "03", "01", "02", "0A" }, Cells(f, 2, 12, 15));
+                Assert.Equal(new[] { "01", "4F" }, Cells(f, 2, 60, 61));
+                Assert.Equal(new[] { "3", "1", "0", "Door" }, Cells(f, 2, 116, 119));
+                Assert.Equal("2-Door", Ui.Get<MetroTile>(f, "metroTile2").Text);
+            }
+        }
+
+        [Fact]
+        public void StoreRejectsBadInputAndTheFixGoesToTheSameKey()
+        {
+            using (var f = new NMainForm_9821())
+            {
+                Ui.Click(f, "metroTile2_Click");
+                string[] row3 = Cells(f, 3, 7, 122);
+                Ui.Get<MetroTextBox>(f, "metroTextBox1").Text = "ABC";
+                using (var d = new Ui.Dialogs())
+                {
+                    Ui.Click(f, "metroTile3_Click");
+                    Assert.Equal(new[] { "輸入字串格式錯誤" }, d.Texts);
+                }
+                Ui.Get<MetroTextBox>(f, "metroTextBox1").Text = "AB-CD";
+                Ui.Click(f, "metroButton1_Click");
+                Assert.Equal(new[] { "02", "AB", "CD" }, Cells(f, 2, 12, 14));
+                Assert.Equal(row3, Cells(f, 3, 7, 122));
+
+                Ui.Get<MetroTextBox>(f, "metroTextBox7").Text = string.Join("-", Enumerable.Repeat("01", 16));
+                Ui.Click(f, "metroButton1_Click");
+                Assert.Equal("輸入字串最大為15 BYTES", Ui.Get<Label>(f, "label1").Text);
+            }
+        }
+
+        [Fact]
+        public void SaveAsWritesTheGridToTheChosenFile()
+        {
+            string path = Path.GetFullPath("saved9821.DAT");
+            File.Delete(path);
+            using (var f = new NMainForm_9821())
+            {
+                Ui.Click(f, "metroTile4_Click");
+                Ui.Get<TextBox>(f, "metroTextBox5").Text = "Fan";
+                using (new Ui.Dialogs(path))
+                    Ui.Click(f, "OtherToolStripMenuItem_Click");
+                Assert.Equal("存檔完成", Ui.Get<Label>(f, "label1").Text);
+                Assert.Equal(path, Ui.Get<Label>(f, "lblname").Text);
+                string[] lines = File.ReadAllLines(path);
+                Assert.Equal(64, lines.Length);
+                Assert.Equal(string.Join(",", Cells(f, 4, 0, 122)), lines[4]);
+                Assert.Equal("Fan", lines[4].Split(',')[119]);
+            }
+        }
+
+        [Fact]
+        public void OpenLoadsTheFileAndItsModel()
+        {
+            string path = Dat("open9821.DAT", "1,115", "88", "4,119", "Fan", "1,13", "B1");
+            using (var f = new NMainForm_9821())
+            {
+                OpenFile(f, path);
+                Assert.Equal(path, Ui.Get<Label>(f, "lblname").Text);
+                Assert.Equal("4-Fan", Ui.Get<MetroTile>(f, "metroTile4").Text);
+                Assert.Equal("B1-00-00-57-02-00-00-01-00-FE", Tx(f));
+                Assert.Equal("8821", Ui.Get<MetroComboBox>(f, "metroComboBox1").SelectedItem);
+                Assert.Equal(new Point(81, 131), Ui.Get<MetroTile>(f, "metroTile7").Location);
+            }
+        }
+
+        [Fact]
+        public void AfterOpenTheNextKeyChangeStoresKey1NotTheKeyBefore()
+        {
+            string path = Dat("open9821b.DAT", "1,13", "B1");
+            using (var f = new NMainForm_9821())
+            {
+                Ui.Click(f, "metroTile5_Click");
+                OpenFile(f, path);
+                Ui.Click(f, "metroTile3_Click");
+                Assert.Equal("A6", Cell(f, 5, 13));
+                Assert.Equal("B1", Cell(f, 1, 13));
+            }
+        }
+
+        [Fact]
+        public void OpeningAgainOffersSaveAsFirst()
+        {
+            string path = Dat("open9821c.DAT");
+            string other = Path.GetFullPath("other9821.DAT");
+            File.Delete(other);
+            using (var f = new NMainForm_9821())
+            {
+                OpenFile(f, path);
+                using (var d = new Ui.Dialogs(other, DialogResult.Yes))
+                {
+                    Ui.Click(f, "OpenToolStripMenuItem_Click");
+                    Assert.Equal(new[] { "是否另存新檔?" }, d.Texts);
+                }
+                Assert.True(File.Exists(other));
+                Assert.Equal(File.ReadAllLines(path).Length, File.ReadAllLines(other).Length);
+            }
+        }
+
+        [Fact]
+        public void CopyCopiesAnotherKeyOntoTheSelectedOne()
+        {
+            using (var f = new NMainForm_9821())
+            {
+                SetCell(f, 2, 13, "C2"); SetCell(f, 2, 119, "Door");
+                Ui.Click(f, "metroTile5_Click");
+                Ui.Get<ComboBox>(f, "cmbcopy").SelectedIndex = 2;
+                Ui.Click(f, "metroTile70_Click");
+                Assert.Equal(Cells(f, 2, 7, 122), Cells(f, 5, 7, 122));
+                Assert.Equal("已複製2的資料", Ui.Get<Label>(f, "label1").Text);
+                Assert.StartsWith("C2-", Tx(f));
+
+                Ui.Get<ComboBox>(f, "cmbcopy").SelectedIndex = -1;
+                Ui.Get<ComboBox>(f, "cmbcopy").Text = "x";
+                using (var d = new Ui.Dialogs())
+                {
+                    Ui.Click(f, "metroTile70_Click");
+                    Assert.Equal(new[] { "請輸入1~42數字" }, d.Texts);
+                }
+            }
+        }
+
+        [Fact]
+        public void ClearResetsTheKeyFromRow63()
+        {
+            using (var f = new NMainForm_9821())
+            {
+                SetCell(f, 5, 13, "C2"); SetCell(f, 5, 119, "Door");
+                Ui.Click(f, "metroTile5_Click");
+                using (var d = new Ui.Dialogs(null, DialogResult.Yes))
+                {
+                    Ui.Click(f, "metroButton8_Click");
+                    Assert.Equal(new[] { "確定清除?" }, d.Texts);
+                }
+                Assert.Equal(Cells(f, 63, 7, 122), Cells(f, 5, 7, 122));
+                Assert.Equal("已清除5的資料", Ui.Get<Label>(f, "label1").Text);
+                Assert.Equal("5", Ui.Get<MetroTile>(f, "metroTile5").Text);
+            }
+        }
+
+        [Fact]
+        public void ModelButtonSwitchesLayout()
+        {
+            using (var f = new NMainForm_9821())
+            {
+                var model = Ui.Get<MetroComboBox>(f, "metroComboBox1");
+                var layout = Ui.Get<MetroComboBox>(f, "metroComboBox2");
+                model.SelectedIndex = 0;
+                Ui.Click(f, "btnmodel_Click");
+                Assert.Equal(new object[] { "2X4" }, layout.Items.Cast<object>());
+                Assert.Equal(new Point(81, 131), Ui.Get<MetroTile>(f, "metroTile7").Location);
+                Assert.False(Ui.Get<MetroTile>(f, "metroTile69").Enabled);
+                model.SelectedIndex = 1;
+                Ui.Click(f, "btnmodel_Click");
+                Assert.Equal(new object[] { "3X3" }, layout.Items.Cast<object>());
+                Assert.Equal(new Point(158, 74), Ui.Get<MetroTile>(f, "metroTile7").Location);
+                Assert.True(Ui.Get<MetroTile>(f, "metroTile69").Enabled);
+            }
+        }
+
+        [Fact]
+        public void HoldTimeStepsHalfSecondsAndIsStored()
+        {
+            using (var f = new NMainForm_9821())
+            {
+                Ui.Click(f, "metroTile3_Click");
+                Ui.Click(f, "button6_Click");
+                Ui.Click(f, "button6_Click");
+                Ui.Click(f, "button6_Click");
+                Ui.Click(f, "button5_Click");
+                Assert.Equal((1.0).ToString() + "s", Ui.Get<Label>(f, "metroLabel15").Text);
+                Ui.Click(f, "metroButton1_Click");
+                Assert.Equal("02", Cell(f, 3, 96));
+                Assert.Equal("2", Cell(f, 3, 120));
+            }
+        }
+
+        [Fact]
+        public void TxAndRxBoxesCheckWhatIsTyped()
+        {
+            using (var f = new NMainForm_9821())
+            {
+                var tx = Ui.Get<MetroTextBox>(f, "metroTextBox1");
+                var rx = Ui.Get<MetroTextBox>(f, "metroTextBox7");
+                var message = Ui.Get<MetroLabel>(f, "newlblone");
+                tx.Text = "0102030";
+                Assert.Equal("輸入字串格式錯誤", message.Text);
+                Assert.False(rx.Enabled);
+                tx.Text = "01-02-03";
+                Assert.Equal("", message.Text);
+                Assert.Equal("3", Ui.Get<MetroTextBox>(f, "TXTID").Text);
+                Assert.True(rx.Enabled);
+                rx.Text = "4G";
+                Assert.Equal("RX輸入錯誤字元", message.Text);
+                Assert.False(tx.Enabled);
+            }
+        }
+
+        [Fact]
+        public void AboutOpensTheReadmeWindow()
+        {
+            using (var f = new NMainForm_9821())
+            {
+                Ui.Click(f, "button7_Click");
+                Form about = Application.OpenForms.Cast<Form>().OfType<ReadmeForm>().Single();
+                about.Close();
+            }
+        }
+
+        [Fact]
+        public void ProtocolToolNotInstalledOffersItsInstall()
+        {
+            const string uninstall = @"Software\Microsoft\Windows\CurrentVersion\Uninstall";
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(uninstall + @"\Tool9821"))
+                key.SetValue("DisplayName", "Other Tool");
+            try
+            {
+                using (var f = new NMainForm_9821())
+                {
+                    Ui.Get<ComboBox>(f, "comboModel").SelectedIndex = 1;
+                    // Mono's message box gives its No button DialogResult.Cancel: this answers No.
+                    using (var d = new Ui.Dialogs(null, DialogResult.Cancel))
+                    {
+                        Ui.Click(f, "metroTile45_Click");
+                        Assert.Equal(new[] { "該模組未安裝，是否安裝該組?" }, d.Texts);
+                    }
+                    Assert.EndsWith(" DO-5685 未安裝", Ui.Get<Label>(f, "label1").Text);
+                    Assert.Contains("Other Tool", Ui.Get<ListBox>(f, "listBox1").Items.Cast<object>());
+                }
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(uninstall + @"\Tool9821");
+            }
+        }
+    }
+}
