@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using MetroFramework.Controls;
 using Microsoft.Win32;
@@ -49,6 +50,24 @@ namespace TALBETO.Tests
         {
             using (new Ui.Dialogs(path, answers))
                 Ui.Click(f, "OpenToolStripMenuItem_Click");
+        }
+
+        [Fact]
+        public void ProgramOpensTheEditorByItsName()
+        {
+            Thread main = new Thread(() => typeof(NMainForm_9821).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "NMainForm_9821" } }));
+            main.SetApartmentState(ApartmentState.STA);
+            main.Start();
+            Form form = null;
+            for (int i = 0; i < 300 && form == null; i++)
+            {
+                Thread.Sleep(100);
+                form = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x is NMainForm_9821 && x.Visible);
+            }
+            Assert.NotNull(form);
+            Assert.Equal("中斷", Ui.Get<ComboBox>(form, "SelComPort").Items[0]);
+            form.Invoke(new MethodInvoker(form.Close));
+            Assert.True(main.Join(10000));
         }
 
         [Fact]
