@@ -651,9 +651,6 @@ namespace TALBETO
                         {
                             this.dataGridView1.Rows[this.SelectTile].Cells[119].Value = "OK";
                         }
-                        // The relay choice is reset only after cell 8 and cell 119 have used it.
-                        // The next tile therefore starts at "None" unless the user changes it.
-                        this.cmbrelay.SelectedIndex = 0;
 
                         this.metroTile1.Text = this.strparser(1);
                         this.metroTile2.Text = this.strparser(2);

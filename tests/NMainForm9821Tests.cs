@@ -70,6 +70,108 @@ namespace TALBETO.Tests
             Assert.True(main.Join(10000));
         }
 
+        const string C9821 = "57-44-48-20-43-2D-39-38-32-31";
+        const string P112 = "57-44-48-20-43-2D-50-31-31-32";
+        const string Confirm = "請確認硬體後確定             ";
+
+        // The editor with the panel's port chosen after 重整; the panel answers READ with 20 bytes, as the form reads.
+        static NMainForm_9821 FormOnPort(Panel panel)
+        {
+            var f = new NMainForm_9821();
+            Ui.Click(f, "metroTile43_Click");
+            Ui.Get<ComboBox>(f, "SelComPort").SelectedItem = panel.PortName;
+            return f;
+        }
+
+        // 載入, answering Yes; returns once the given message has shown.
+        static string[] Load(NMainForm_9821 f, string last)
+        {
+            using (var d = new Ui.Dialogs(null, DialogResult.Yes))
+            {
+                Ui.Click(f, "metroButton3_Click");
+                for (int i = 0; i < 50 && !d.Texts.Contains(last); i++)
+                    Thread.Sleep(100);
+                return d.Texts;
+            }
+        }
+
+        [Fact]
+        public void RefreshListsThePanelsPort()
+        {
+            using (var f = new NMainForm_9821())
+            using (var panel = new Panel(C9821, 20))
+            {
+                var ports = Ui.Get<ComboBox>(f, "SelComPort");
+                Assert.DoesNotContain(panel.PortName, ports.Items.Cast<object>());
+                Ui.Click(f, "metroTile43_Click");
+                Assert.Equal("中斷", ports.Items[0]);
+                Assert.Contains(panel.PortName, ports.Items.Cast<object>());
+            }
+        }
+
+        [Fact]
+        public void ChoosingAPortEnablesLoad()
+        {
+            using (var panel = new Panel(C9821, 20))
+            using (var f = new NMainForm_9821())
+            {
+                Assert.False(Ui.Get<MetroButton>(f, "metroButton3").Enabled);
+                Ui.Get<ComboBox>(f, "SelComPort").SelectedItem = panel.PortName;
+                Assert.True(Ui.Get<MetroButton>(f, "metroButton3").Enabled);
+            }
+        }
+
+        [Fact]
+        public void EachLoadWritesEveryKeyRowIntoThePanel()
+        {
+            using (var panel = new Panel(C9821, 20))
+            using (var f = FormOnPort(panel))
+            {
+                DataGridView grid = Ui.Get<DataGridView>(f, "dataGridView1");
+                for (int r = 1; r < 64; r++)
+                    grid.Rows[r].Cells[13].Value = r.ToString("X2");
+                // A second load on the same form must run the whole way again.
+                for (int load = 0; load < 2; load++)
+                {
+                    Assert.Equal(new[] { Confirm, "載入完成" }, Load(f, "載入完成"));
+                    Assert.Equal("載入完成", Ui.Get<Label>(f, "label1").Text);
+                    var blocks = panel.Blocks.Skip(63 * load).ToList();
+                    Assert.Equal(63, blocks.Count);
+                    for (int r = 1; r < 64; r++)
+                        Assert.Equal(Enumerable.Range(0, 115).Select(c => Convert.ToByte(Cell(f, r, c), 16)).Concat(new byte[] { 0xFF }),
+                            blocks[r - 1]);
+                }
+            }
+        }
+
+        [Fact]
+        public void PanelOfAnotherModelIsRefusedAndTheNextLoadStillSucceeds()
+        {
+            using (var other = new Panel(P112, 20))
+            using (var panel = new Panel(C9821, 20))
+            using (var f = FormOnPort(other))
+            {
+                Assert.Equal(new[] { Confirm, "版本錯誤", "載入失敗" }, Load(f, "載入失敗"));
+                Assert.Equal("載入失敗", Ui.Get<Label>(f, "label1").Text);
+                Assert.Empty(other.Blocks);
+                Ui.Get<ComboBox>(f, "SelComPort").SelectedItem = panel.PortName;
+                Assert.Equal(new[] { Confirm, "載入完成" }, Load(f, "載入完成"));
+            }
+        }
+
+        [Fact]
+        public void KeyRowThatIsNotHexStopsTheLoad()
+        {
+            using (var panel = new Panel(C9821, 20))
+            using (var f = FormOnPort(panel))
+            {
+                SetCell(f, 5, 13, "ZZ");
+                Assert.Equal(new[] { Confirm, "載入失敗" }, Load(f, "載入失敗"));
+                Assert.Equal("載入失敗", Ui.Get<Label>(f, "label1").Text);
+                Assert.Equal(4, panel.Blocks.Count);
+            }
+        }
+
         [Fact]
         public void StartShowsKey1AndLeavingItKeepsItsCode()
         {
@@ -105,11 +207,14 @@ namespace TALBETO.Tests
                 Ui.Get<MetroTextBox>(f, "metroTextBox1").Text = "01-02-0A";
                 Ui.Get<MetroTextBox>(f, "metroTextBox7").Text = "4F";
                 Ui.Get<TextBox>(f, "metroTextBox5").Text = "Door";
+                Ui.Get<ComboBox>(f, "cmbrelay").SelectedItem = "2 ON";
                 Ui.Click(f, "metroButton1_Click");
                 Assert.Equal(new[] { "03", "01", "02", "0A" }, Cells(f, 2, 12, 15));
                 Assert.Equal(new[] { "01", "4F" }, Cells(f, 2, 60, 61));
                 Assert.Equal(new[] { "3", "1", "0", "Door" }, Cells(f, 2, 116, 119));
                 Assert.Equal("2-Door", Ui.Get<MetroTile>(f, "metroTile2").Text);
+                Ui.Click(f, "metroTile3_Click");
+                Assert.Equal("03", Cell(f, 2, 8));
             }
         }
 
@@ -151,7 +256,7 @@ namespace TALBETO.Tests
                 Assert.Equal("存檔完成", Ui.Get<Label>(f, "label1").Text);
                 Assert.Equal(path, Ui.Get<Label>(f, "lblname").Text);
                 string[] lines = File.ReadAllLines(path);
-                Assert.Equal(64, lines.Length);
+                Assert.Equal(Ui.Get<DataGridView>(f, "dataGridView1").Rows.Count - 1, lines.Length);
                 Assert.Equal(string.Join(",", Cells(f, 4, 0, 122)), lines[4]);
                 Assert.Equal("Fan", lines[4].Split(',')[119]);
             }
@@ -304,14 +409,69 @@ namespace TALBETO.Tests
             }
         }
 
-        [Fact]
-        public void AboutOpensTheReadmeWindow()
+        // Runs Update and gives back the .DAD row it wrote (the file is removed). Its last step hands a web page to
+        // the desktop, which Mono can't do: how the click ends is ignored.
+        static string[] Update(NMainForm_9821 f)
         {
+            Record.Exception(() => Ui.Click(f, "button8_Click"));
+            string dad = Ui.Get<string>(f, "DADFileName");
+            string[] row = File.ReadAllLines(dad).Single().Split(',');
+            File.Delete(dad);
+            return row;
+        }
+
+        [Fact]
+        public void UpdateKeepsTheServersTitleAndOffersTheNewerVersion()
+        {
+            using (var server = new UpdateServer(highversion: "2", title: "Keypad Editor 2"))
+            using (var f = new NMainForm_9821())
+            using (var d = new Ui.Dialogs(null, DialogResult.No))
+            {
+                string[] row = Update(f);
+                Assert.Equal(new[] { "GET /update.aspx?version=1" }, server.Requests);
+                Assert.Equal(new[] { "KP", "1" }, row.Take(2));
+                Assert.Equal("Keypad Editor 2", f.decrypt(row[2], ""));
+                Assert.Equal("Keypad Editor 2", f.Text);
+                Assert.Equal(new[] { "已有新版軟體是否要更新?" }, d.Texts);
+            }
+        }
+
+        [Fact]
+        public void UpdateAtTheNewestVersionOrWithoutServerSaysSo()
+        {
+            using (var server = new UpdateServer(highversion: "1"))
             using (var f = new NMainForm_9821())
             {
+                using (var d = new Ui.Dialogs())
+                {
+                    Update(f);
+                    Assert.Equal(new[] { "已是最新版本" }, d.Texts);
+                }
+                server.Stop();
+                using (var d = new Ui.Dialogs())
+                {
+                    Record.Exception(() => Ui.Click(f, "button8_Click"));
+                    Assert.Equal(new[] { "請檢查網路連線" }, d.Texts);
+                }
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheReadmeTheUpdateBrought()
+        {
+            using (new UpdateServer(readme: "First line.", readme2: "Second line."))
+            using (var f = new NMainForm_9821())
+            using (new Ui.Dialogs())
+            {
+                Record.Exception(() => Ui.Click(f, "button8_Click"));
                 Ui.Click(f, "button7_Click");
-                Form about = Application.OpenForms.Cast<Form>().OfType<ReadmeForm>().Single();
-                about.Close();
+                File.Delete(Ui.Get<string>(f, "DADFileName"));
+                using (Form about = Application.OpenForms.OfType<ReadmeForm>().Single())
+                {
+                    string text = about.Controls.OfType<TextBox>().Single().Text;
+                    Assert.Contains("First line.", text);
+                    Assert.Contains("Second line.", text);
+                }
             }
         }
 
@@ -326,14 +486,45 @@ namespace TALBETO.Tests
                 using (var f = new NMainForm_9821())
                 {
                     Ui.Get<ComboBox>(f, "comboModel").SelectedIndex = 1;
-                    // Mono's message box gives its No button DialogResult.Cancel: this answers No.
-                    using (var d = new Ui.Dialogs(null, DialogResult.Cancel))
+                    using (var d = new Ui.Dialogs(null, DialogResult.No))
                     {
                         Ui.Click(f, "metroTile45_Click");
                         Assert.Equal(new[] { "該模組未安裝，是否安裝該組?" }, d.Texts);
                     }
                     Assert.EndsWith(" DO-5685 未安裝", Ui.Get<Label>(f, "label1").Text);
                     Assert.Contains("Other Tool", Ui.Get<ListBox>(f, "listBox1").Items.Cast<object>());
+                }
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(uninstall + @"\Tool9821");
+            }
+        }
+
+        [Fact]
+        public void ProtocolToolInstalledIsFoundInTheUninstallEntries()
+        {
+            const string uninstall = @"Software\Microsoft\Windows\CurrentVersion\Uninstall";
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(uninstall + @"\Tool9821"))
+                key.SetValue("DisplayName", "Other Tool");
+            try
+            {
+                using (var f = new NMainForm_9821())
+                using (var d = new Ui.Dialogs(null, DialogResult.No))
+                {
+                    Ui.Get<ComboBox>(f, "comboModel").SelectedIndex = 3;
+                    Label label = Ui.Get<Label>(f, "label1");
+                    // The tool's name is the one the job reports missing.
+                    Ui.Click(f, "metroTile45_Click");
+                    string name = label.Text.Replace(" 未安裝", "");
+                    Assert.EndsWith(" EZ-L824", name);
+                    using (RegistryKey key = Registry.CurrentUser.CreateSubKey(uninstall + @"\Tool9821"))
+                        key.SetValue("DisplayName", name);
+                    label.Text = "";
+                    // Found: the tool is started (a file handed to the desktop, which Mono can't do).
+                    Record.Exception(() => Ui.Click(f, "metroTile45_Click"));
+                    Assert.Equal("", label.Text);
+                    Assert.Equal(new[] { "該模組未安裝，是否安裝該組?" }, d.Texts);
                 }
             }
             finally
