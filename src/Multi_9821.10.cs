@@ -351,7 +351,7 @@ namespace TALBETO
             lblT1status.Name = "lblT1status";
             lblT1status.Size = new System.Drawing.Size(55, 25);
             lblT1status.TabIndex = 381;
-            lblT1status.Text = "status";
+            lblT1status.Text = "";
             // 
             // metroLabel14
             // 

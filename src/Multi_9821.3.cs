@@ -683,11 +683,11 @@ namespace TALBETO
                     {
                         // The hardware model is written to row 1 only, not to the selected row. An
                         // index other than 0 or 1 leaves the cell as it was.
-                        dataGridView1.Rows[1].Cells[115].Value = "8821"; //硬體型號
+                        dataGridView1.Rows[1].Cells[115].Value = "88"; //硬體型號
                     }
                     if (metroComboBox1.SelectedIndex == 1)
                     {
-                        dataGridView1.Rows[1].Cells[115].Value = "9821"; //硬體型號
+                        dataGridView1.Rows[1].Cells[115].Value = "98"; //硬體型號
                     }
 
 
@@ -724,9 +724,9 @@ namespace TALBETO
                 saveFileDialog1.FileName = FileName;
                 if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
                 {
-                    WriteFile(saveFileDialog1.FileName).ToString().ToUpper();
+                    if (WriteFile(saveFileDialog1.FileName))
+                        label1.Text = "存檔完成";
                 }
-                label1.Text = "存檔完成";
                 #endregion
             }
 

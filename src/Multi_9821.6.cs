@@ -601,9 +601,9 @@ namespace TALBETO
         /// </summary>
         public void SetName(Form callingForm)
         {
-            // callingForm must be an NMainForm_9821. Otherwise mainForm is null and the line after
+            // callingForm must be a Multi_9821. Otherwise mainForm is null and the line after
             // InitializeComponent throws.
-            mainForm = callingForm as NMainForm_9821;
+            mainForm = callingForm as Multi_9821;
             InitializeComponent();
             mainForm.tbx = "";
         }

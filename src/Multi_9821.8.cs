@@ -979,11 +979,11 @@ namespace TALBETO
                             {
                                 // The model code goes into row 1 only. It applies to the whole
                                 // template, not to the selected button's row.
-                                dataGridView1.Rows[1].Cells[115].Value = "8821";//顯示型號
+                                dataGridView1.Rows[1].Cells[115].Value = "88";//顯示型號
                             }
                             if (metroComboBox1.SelectedIndex == 1)
                             {
-                                dataGridView1.Rows[1].Cells[115].Value = "9821";//顯示型號
+                                dataGridView1.Rows[1].Cells[115].Value = "98";//顯示型號
                             }
                         }
                         String xtxid = TXTID.Text;

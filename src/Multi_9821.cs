@@ -45,7 +45,8 @@ namespace TALBETO
         public int machstatus = 0;
         public int count0 = 0;
         private int counter = 0;
-        private const int MaxColumns = 0x7a;
+        // Cells 0..122 of a template row, as Template.DAT and the other forms' files hold them.
+        private const int MaxColumns = 0x7b;
         protected string FileName;
         private MetroButton BtnTest;
         private MetroButton metroButton3;
@@ -173,7 +174,7 @@ namespace TALBETO
         private int Rcved = 0;
         private string boilerplate;
         private MetroUserControl metroUserControl5;
-        private NMainForm_9821 mainForm = null;
+        private Multi_9821 mainForm = null;
         private TextBox metroTextBox5;
         private MetroUserControl metroUserControl6;
         private PictureBox pictureBox1;

@@ -22,6 +22,9 @@ namespace TALBETO
             Form form;
             switch (args.Length == 1 ? args[0] : "")
             {
+                case "Multi_9821":
+                    form = new Multi_9821();
+                    break;
                 default:
                     form = new NMainForm_p112();
                     break;

@@ -89,7 +89,9 @@ namespace TALBETO.Tests
                                 answer = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
                             }
                             Button[] buttons = (Button[])f.GetType().GetField("buttons", Any).GetValue(f);
-                            Button b = buttons.FirstOrDefault(x => x != null && x.DialogResult == answer) ?? buttons.First(x => x != null);
+                            // Mono's Yes/No box gives its No button DialogResult.Cancel: its text names it.
+                            Button b = buttons.FirstOrDefault(x => x != null && x.DialogResult == answer)
+                                ?? buttons.FirstOrDefault(x => x != null && x.Text == answer.ToString()) ?? buttons.First(x => x != null);
                             f.BeginInvoke(new MethodInvoker(b.PerformClick));
                         }
                         else if (type.EndsWith("DialogForm") && file != null)
