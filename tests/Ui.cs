@@ -89,9 +89,10 @@ namespace TALBETO.Tests
                                 answer = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
                             }
                             Button[] buttons = (Button[])f.GetType().GetField("buttons", Any).GetValue(f);
-                            // Mono's Yes/No box gives its No button DialogResult.Cancel: its text names it.
+                            // Mono's message box buttons carry no DialogResult: find them by their text ("Yes", "No" ...).
                             Button b = buttons.FirstOrDefault(x => x != null && x.DialogResult == answer)
-                                ?? buttons.FirstOrDefault(x => x != null && x.Text == answer.ToString()) ?? buttons.First(x => x != null);
+                                ?? buttons.FirstOrDefault(x => x != null && x.Text.Replace("&", "") == answer.ToString())
+                                ?? buttons.First(x => x != null);
                             f.BeginInvoke(new MethodInvoker(b.PerformClick));
                         }
                         else if (type.EndsWith("DialogForm") && file != null)
