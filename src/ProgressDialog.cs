@@ -22,6 +22,26 @@ namespace TALBETO
             ControlBox = false;
         }
 
+        /// <summary>
+        /// Shown from a thread with no message loop (Multi_9821's load shows it from a worker thread and aborts
+        /// that thread when done), it is that thread's only window, as a worker's modal dialog is on Windows: the
+        /// other threads' windows stay enabled, and it goes away when its thread is aborted.
+        /// </summary>
+        public new DialogResult ShowDialog()
+        {
+            if (Application.MessageLoop)
+                return base.ShowDialog();
+            try
+            {
+                Application.Run(this);
+            }
+            finally
+            {
+                Dispose();
+            }
+            return DialogResult;
+        }
+
         public void UpdateProgress(int value)
         {
             if (InvokeRequired)

@@ -41,16 +41,16 @@ namespace TALBETO.Tests
         }
 
         /// <summary>
-        /// A template made from Template.DAT with <paramref name="rows"/> lines, where key n sends the
-        /// one byte n (cells 12/13/116) and is named "Nn" (cell 119).
+        /// A template made from Template.DAT where key n sends the one byte n (cells 12/13/116) and is
+        /// named "Nn" (cell 119).
         /// </summary>
-        static string MakeTemplate(string name, int rows)
+        static string MakeTemplate(string name)
         {
             string[] lines = File.ReadAllLines("Template.DAT");
-            var made = new string[rows];
-            for (int n = 0; n < rows; n++)
+            var made = new string[lines.Length];
+            for (int n = 0; n < lines.Length; n++)
             {
-                string[] cells = lines[Math.Min(n, lines.Length - 1)].Split(',');
+                string[] cells = lines[n].Split(',');
                 cells[12] = "01";
                 cells[13] = n.ToString("X2");
                 cells[116] = "1";
@@ -115,7 +115,7 @@ namespace TALBETO.Tests
         [Fact]
         public void SelectingAKeyShowsItsRow()
         {
-            Open(MakeTemplate("m9821_keys.DAT", 64));
+            Open(MakeTemplate("m9821_keys.DAT"));
             foreach (int n in Enumerable.Range(1, 42).Concat(Enumerable.Range(61, 9)))
             {
                 Ui.Click(form, "metroTile" + n + "_Click");
@@ -191,7 +191,7 @@ namespace TALBETO.Tests
                 Ui.Click(form, "BtnTest_Click");
             Assert.Equal("存檔完成", Text("label1"));
             string[] lines = File.ReadAllLines(path);
-            Assert.Equal(64, lines.Length);
+            Assert.Equal(File.ReadAllLines("Template.DAT").Length, lines.Length);
             Assert.All(lines, l => Assert.Equal(123, l.Split(',').Length));
             Assert.Equal(new[] { "01", "5A" }, lines[2].Split(',').Skip(12).Take(2));
             Assert.Equal("98", lines[1].Split(',')[115]);
@@ -206,7 +206,7 @@ namespace TALBETO.Tests
         [Fact]
         public void OpeningADatShowsItsKeysAndModel()
         {
-            string first = MakeTemplate("m9821_first.DAT", 64);
+            string first = MakeTemplate("m9821_first.DAT");
             string[] lines = File.ReadAllLines(first);
             string[] row1 = lines[1].Split(',');
             row1[115] = "88";
@@ -249,7 +249,7 @@ namespace TALBETO.Tests
         [Fact]
         public void CopyingTakesAnotherKeysSettings()
         {
-            Open(MakeTemplate("m9821_keys.DAT", 64));
+            Open(MakeTemplate("m9821_keys.DAT"));
             Ui.Click(form, "metroTile6_Click");
             Get<ComboBox>("cmbcopy").SelectedIndex = 2;
             Ui.Click(form, "metroTile70_Click");
@@ -295,14 +295,66 @@ namespace TALBETO.Tests
         }
 
         [Fact]
-        public void FunctionMenuOpensTheChosenDialog()
+        public void FunctionMenuOpensTheChosenDialogWhichFillsTheTxBox()
         {
             form.Show();
             Get<ComboBox>("comboBox_Action").SelectedIndex = 7;
             Ui.Click(form, "CallForm1_Click");
             Form dialog = Application.OpenForms.OfType<FMulti_9821>().Single();
-            dialog.Close();
             Assert.Equal(0, Get<ComboBox>("comboBox_Action").SelectedIndex);
+            dialog.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<CheckBox>().First().Checked = true;
+            dialog.Controls.OfType<MetroButton>().Single(b => b.Text == "確定").PerformClick();
+            Assert.StartsWith("A6-00-00-57-07-01-", Text("metroTextBox1"));
+            Assert.Equal("10", Text("TXTID"));
+        }
+
+        const string Panel9821 = "57-44-48-20-43-2D-39-38-32-31";
+
+        /// <summary>重整, the panel's port chosen, 載入; returns the message boxes' texts.</summary>
+        string[] Load(Panel panel, string last)
+        {
+            using (var d = new Ui.Dialogs())
+            {
+                Ui.Click(form, "metroTile43_Click");
+                Get<ComboBox>("SelComPort").SelectedItem = panel.PortName;
+                Assert.True(Get<MetroButton>("metroButton3").Enabled);
+                Ui.Click(form, "metroButton3_Click");
+                for (int i = 0; i < 50 && !d.Texts.Contains(last); i++)
+                    Thread.Sleep(100);
+                return d.Texts;
+            }
+        }
+
+        [Fact]
+        public void LoadSendsKeyRows1To64ToThePanel()
+        {
+            Ui.Click(form, "metroTile2_Click");
+            Get<MetroTextBox>("metroTextBox1").Text = "5A";
+            Get<MetroTextBox>("metroTextBox8").Text = "01";
+            Ui.Click(form, "metroButton1_Click");
+            using (var panel = new Panel(Panel9821, 20))
+            {
+                Assert.Equal(new[] { "載入完成" }, Load(panel, "載入完成"));
+                Assert.Equal("載入完成", Text("label1"));
+                Thread.Sleep(200);
+                Assert.Empty(Application.OpenForms.OfType<ProgressDialog>());
+                var grid = Get<DataGridView>("dataGridView1");
+                var rows = Enumerable.Range(1, 64).Select(r => Enumerable.Range(0, 116).Select(c => Convert.ToByte(Cell(r, c), 16)));
+                Assert.Equal(rows, panel.Blocks);
+                Assert.Equal(new byte[] { 0x01, 0x5A }, panel.Blocks[1].Skip(12).Take(2));
+                Assert.Equal(0x98, panel.Blocks[0][115]);
+            }
+        }
+
+        [Fact]
+        public void LoadRefusesAPanelOfAnotherModel()
+        {
+            using (var panel = new Panel("57-44-48-20-43-2D-50-31-31-32", 20))
+            {
+                Assert.Equal(new[] { "版本錯誤", "載入失敗" }, Load(panel, "載入失敗"));
+                Assert.Equal("載入失敗", Text("label1"));
+                Assert.Empty(panel.Blocks);
+            }
         }
     }
 }
