@@ -25,6 +25,8 @@ namespace TALBETO
                 case "Multi_9821":
                     form = new Multi_9821();
                     break;
+                case "NMainForm_8821":
+                    form = new NMainForm_8821(); break;
                 default:
                     form = new NMainForm_p112();
                     break;
