@@ -64,7 +64,7 @@ namespace TALBETO.Tests
         /// <summary>開啟舊檔 on the given file, answering No to the save question of later opens.</summary>
         void Open(string path)
         {
-            using (var d = new Ui.Dialogs(path, DialogResult.No))
+            using (new Ui.Dialogs(path, DialogResult.No))
                 Ui.Click(form, "metroButton4_Click");
         }
 
@@ -338,7 +338,6 @@ namespace TALBETO.Tests
                 Assert.Equal("載入完成", Text("label1"));
                 Thread.Sleep(200);
                 Assert.Empty(Application.OpenForms.OfType<ProgressDialog>());
-                var grid = Get<DataGridView>("dataGridView1");
                 var rows = Enumerable.Range(1, 64).Select(r => Enumerable.Range(0, 116).Select(c => Convert.ToByte(Cell(r, c), 16)));
                 Assert.Equal(rows, panel.Blocks);
                 Assert.Equal(new byte[] { 0x01, 0x5A }, panel.Blocks[1].Skip(12).Take(2));
