@@ -9,7 +9,6 @@ using System.Windows;
 using System.Windows.Forms;
 
 
-using Message;
 
 
 using Newtonsoft.Json;

@@ -1,19 +1,16 @@
 using MetroFramework;
 using MetroFramework.Controls;
-using MetroFramework.Components;
-using MetroFramework.Animation;
 using MetroFramework.Drawing;
 using MetroFramework.Forms;
-using MetroFramework.Interfaces;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.DirectoryServices.ActiveDirectory;
 using System.Linq;
 using System.Windows.Forms;
-using Panel_Editor;
 using System.Text;
 using System.IO.Ports;
+using System.Security.Cryptography;
 
 namespace TALBETO
 {
@@ -82,7 +79,44 @@ namespace TALBETO
 		private MetroTile metroTile2;
 		private MetroTile metroTile1;
 
-		private byte[] data;
+		// One frame: the READ request and every block import0 sends are 116 bytes.
+		private byte[] data = new byte[116];
+		public static Connect conn;
+		protected string FileName;
+		protected string DADFileName;
+		protected bool Modified;
+		public string model;
+		public string version;
+		public string Title;
+		public string readme;
+		public string readme2;
+		public string Defurl;
+		private SerialPort port;
+		private string receiveString;
+		// Acknowledge of a written block ("OK").
+		private byte[] data_receiver = new byte[2];
+		// Reply to the READ request: with the 6-byte prefix import0 adds it makes block 0x40's 116 bytes.
+		private byte[] data_receiver1 = new byte[110];
+		private string rparser;
+		public string error_stg = "";
+		private string error_tag = "ok";
+		public int burn = 0;
+		public int machstatus = 0;
+		private int counter = 0;
+		private Byte[] Buffer = new Byte[8];
+		private int Rcved = 0;
+		public int SelectTile = 0;
+		public string status1 = "first";
+		public int defaultmetro = 1;
+		// Cells 0..122 of a template row; cell 122 is the note.
+		private const int MaxColumns = 123;
+		private char[] letters = new char[] {
+			'0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'a', 'b', 'c', 'd', 'e', 'f',
+			'A', 'B', 'C', 'D', 'E', 'F', '-'
+		 };
+		private NMainForm_New mainForm = null;
+		private RijndaelManaged AES;
+		private MD5CryptoServiceProvider MD5;
 
 		/// <summary>
 		/// Each of tiles 25–42 resets cmbcopy to its first entry, marks itself green and passes its

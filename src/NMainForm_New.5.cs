@@ -1010,12 +1010,12 @@ namespace TALBETO
             metroTextBox1.Focus();
         }
         /// <summary>
-        /// Links this form to the calling form. When callingForm is not an NMainForm_9821, the "as"
+        /// Links this form to the calling form. When callingForm is not an NMainForm_New, the "as"
         /// cast yields null and the assignment to mainForm.tbx throws.
         /// </summary>
         public void SetName(Form callingForm)
         {
-            mainForm = callingForm as NMainForm_9821;
+            mainForm = callingForm as NMainForm_New;
             // Controls are created here rather than in a constructor, so metroTextBox1 and the
             // tiles exist only after this call.
             InitializeComponent();

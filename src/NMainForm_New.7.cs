@@ -2,12 +2,9 @@ using MetroFramework.Forms;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using TALBETO.GALMERIA_Panel;
-using TALBETO.testPanel;
 using System.IO.Ports;
 using System.Threading;
 using Newtonsoft.Json;
-using WtkLib;
 
 namespace TALBETO
 {
@@ -288,7 +285,7 @@ namespace TALBETO
         }
         private void btnmodel_Click(object sender, EventArgs e)
         {
-            changemodel();
+            changemodel2();
         }
     }
 }

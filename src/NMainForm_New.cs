@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
@@ -23,6 +24,153 @@ namespace TALBETO
 {
     public partial class NMainForm_New : MetroForm
     {
+        /// <summary>
+        /// Builds the editor: combo lists, the grid, the default template (Template.DAT, read from
+        /// its copy Template_1.DAT), the handlers the designer leaves out, and key 1 shown.
+        /// </summary>
+        public NMainForm_New()
+        {
+            this.InitializeComponent();
+            SelBaudrate.Items.AddRange(new object[] { "1200", "2400", "4800", "7200", "9600", "14400", "19200", "38400" });
+            SelsParity.Items.AddRange(new object[] { "None", "Odd", "Even" });
+            selDatabits.Items.AddRange(new object[] { "8 bits", "7 bits" });
+            SelStop.Items.AddRange(new object[] { "1 bit", "2 bits" });
+            // Index 0 is the disconnect entry, not a port.
+            SelComPort.Items.Add("中斷");
+            foreach (string s in SerialPort.GetPortNames())
+            {
+                port = new SerialPort(s, 9600, Parity.None, 8, StopBits.One);
+                try
+                {
+                    port.Open();
+                    port.Close();
+                    SelComPort.Items.Add(s);
+                }
+                catch (Exception)
+                {
+                }
+            }
+            cmbrelay.Items.AddRange(new object[] { "None", "1 ON", "1 OFF", "2 ON", "2 OFF", "1 ON 2 OFF", "1 OFF 2 ON", "ALL ON", "ALL OFF" });
+            // Index 0 is stored as FF, index 1 as 01.
+            Keybtn.Items.AddRange(new object[] { "None", "ON" });
+            comboBox1.Items.AddRange(new object[] { "None", "1S", "2S", "3S" });
+            // 9600 baud, no parity, 8 data bits, 1 stop bit.
+            SelBaudrate.SelectedIndex = 4;
+            SelsParity.SelectedIndex = 0;
+            selDatabits.SelectedIndex = 0;
+            SelStop.SelectedIndex = 0;
+            SelComPort.SelectedIndex = 0;
+            cmbrelay.SelectedIndex = 0;
+            Keybtn.SelectedIndex = 0;
+            comboBox1.SelectedIndex = 0;
+
+            InitializeGrid();
+            ClearFile();
+            if (File.Exists("Template_1.DAT"))
+            {
+                try { File.Delete("Template_1.DAT"); }
+                catch (IOException) { return; }
+            }
+            File.Copy("Template.DAT", "Template_1.DAT", true);
+            ReadFile("Template_1.DAT", "0");
+            for (int i = 0; i < dataGridView1.Rows.Count; i++)
+            {
+                dataGridView1.Rows[i].HeaderCell.Value = (i + 1).ToString();
+            }
+            label2.Text = "default";
+
+            comboModel.Items.Add("Item");
+            comboModel.Items.Add("DO-5685");
+            comboModel.Items.Add("EZ-5645S");
+            comboModel.Items.Add("EZ-L824F");
+            comboModel.SelectedIndex = 0;
+            comboBox_Action.SelectedIndex = 0;
+            // Item i of the copy list is key i; item 0 copies nothing.
+            cmbcopy.Items.Add("");
+            for (int i = 1; i <= 60; i++)
+            {
+                cmbcopy.Items.Add(i.ToString());
+            }
+            cmbcopy.SelectedIndex = 0;
+            trackval1.Text = "FF";
+            trackval2.Text = "FF";
+
+            // The 9821's 3X3 layout: tiles 10 to 12 are not keys.
+            metroComboBox2.Items.Add("2X4");
+            metroComboBox2.Items.Add("3X3");
+            metroComboBox2.SelectedIndex = 1;
+            metroTile10.Enabled = false;
+            metroTile11.Enabled = false;
+            metroTile12.Enabled = false;
+            metroTile10.Style = "White";
+            metroTile11.Style = "White";
+            metroTile12.Style = "White";
+
+            metroTile1.Click += new EventHandler(metroTile1_Click);
+            metroTile2.Click += new EventHandler(metroTile2_Click);
+            metroTile3.Click += new EventHandler(metroTile3_Click);
+            metroTile4.Click += new EventHandler(metroTile4_Click);
+            metroTile5.Click += new EventHandler(metroTile5_Click);
+            metroTile6.Click += new EventHandler(metroTile6_Click);
+            metroTile7.Click += new EventHandler(metroTile7_Click);
+            metroTile8.Click += new EventHandler(metroTile8_Click);
+            metroTile9.Click += new EventHandler(metroTile9_Click);
+            metroTile10.Click += new EventHandler(metroTile10_Click);
+            metroTile11.Click += new EventHandler(metroTile11_Click);
+            metroTile12.Click += new EventHandler(metroTile12_Click);
+            metroTile13.Click += new EventHandler(metroTile13_Click);
+            metroTile14.Click += new EventHandler(metroTile14_Click);
+            metroTile15.Click += new EventHandler(metroTile15_Click);
+            metroTile16.Click += new EventHandler(metroTile16_Click);
+            metroTile17.Click += new EventHandler(metroTile17_Click);
+            metroTile18.Click += new EventHandler(metroTile18_Click);
+            metroTile19.Click += new EventHandler(metroTile19_Click);
+            metroTile20.Click += new EventHandler(metroTile20_Click);
+            metroTile21.Click += new EventHandler(metroTile21_Click);
+            metroTile22.Click += new EventHandler(metroTile22_Click);
+            metroTile23.Click += new EventHandler(metroTile23_Click);
+            metroTile24.Click += new EventHandler(metroTile24_Click);
+            metroTile25.Click += new EventHandler(metroTile25_Click);
+            metroTile26.Click += new EventHandler(metroTile26_Click);
+            metroTile27.Click += new EventHandler(metroTile27_Click);
+            metroTile28.Click += new EventHandler(metroTile28_Click);
+            metroTile29.Click += new EventHandler(metroTile29_Click);
+            metroTile30.Click += new EventHandler(metroTile30_Click);
+            metroTile31.Click += new EventHandler(metroTile31_Click);
+            metroTile32.Click += new EventHandler(metroTile32_Click);
+            metroTile33.Click += new EventHandler(metroTile33_Click);
+            metroTile34.Click += new EventHandler(metroTile34_Click);
+            metroTile35.Click += new EventHandler(metroTile35_Click);
+            metroTile36.Click += new EventHandler(metroTile36_Click);
+            metroTile37.Click += new EventHandler(metroTile37_Click);
+            metroTile38.Click += new EventHandler(metroTile38_Click);
+            metroTile39.Click += new EventHandler(metroTile39_Click);
+            metroTile40.Click += new EventHandler(metroTile40_Click);
+            metroTile41.Click += new EventHandler(metroTile41_Click);
+            metroTile42.Click += new EventHandler(metroTile42_Click);
+            metroTabPage1.Click += new EventHandler(metroTabPage1_Click);
+            metroComboBox2.SelectedIndexChanged += new EventHandler(metroComboBox2_SelectedIndexChanged);
+            metroButton1.Click += new EventHandler(metroButton1_Click);
+            BtnTest.Click += new EventHandler(BtnTest_Click);
+            metroButton4.Click += new EventHandler(metroButton4_Click);
+            metroButton3.Click += new EventHandler(metroButton3_Click);
+            metroComboBox1.SelectedIndexChanged += new EventHandler(metroComboBox1_SelectedIndexChanged);
+            SelComPort.SelectedIndexChanged += new EventHandler(SelCom_SelectedIndexChanged);
+            metroTrackBar1.Scroll += new EventHandler(metroTrackBar1_Scroll);
+            openFileDialog1.FileOk += new CancelEventHandler(openFileDialog1_FileOk);
+
+            metroComboBox1.Items.Add("8821");
+            metroComboBox1.Items.Add("9821");
+            metroComboBox1.SelectedIndex = 1;
+            // The designer's caption would make getdata skip loading key 1 into the editor.
+            lblT1status.Text = "";
+            getdata(1);
+            metroTile1.Style = "Green";
+            metroTile61.Style = "Green";
+            SelBaudrate.SelectedIndexChanged += new EventHandler(SelBaudrate_SelectedIndexChanged);
+            lblfilename.Text = FileName.Replace("Template.DAT", "").ToString();
+        }
+
         /// <summary>
         /// Runs on a worker thread started by metroButton3_Click, with the port name string as its
         /// argument. It works in two phases on separate openings of the port: a version query, then
@@ -907,6 +1055,13 @@ namespace TALBETO
            
         }
 
+
+        /// <summary>
+        /// The designer wires timer2 but nothing enables it, so this has nothing to do.
+        /// </summary>
+        private void timer2_Tick(object sender, EventArgs e)
+        {
+        }
 
         private void timer1_Tick(object sender, EventArgs e)
         {

@@ -22,6 +22,7 @@ namespace TALBETO
             Form form;
             switch (args.Length == 1 ? args[0] : "")
             {
+                case "NMainForm_New": form = new NMainForm_New(); break;
                 default:
                     form = new NMainForm_p112();
                     break;
