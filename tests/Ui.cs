@@ -89,7 +89,8 @@ namespace TALBETO.Tests
                                 answer = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
                             }
                             Button[] buttons = (Button[])f.GetType().GetField("buttons", Any).GetValue(f);
-                            Button b = buttons.FirstOrDefault(x => x != null && x.DialogResult == answer) ?? buttons.First(x => x != null);
+                            // Mono's message box buttons carry no DialogResult: their text names the answer.
+                            Button b = buttons.FirstOrDefault(x => x != null && (x.DialogResult == answer || x.Text.Replace("&", "") == answer.ToString())) ?? buttons.First(x => x != null);
                             f.BeginInvoke(new MethodInvoker(b.PerformClick));
                         }
                         else if (type.EndsWith("DialogForm") && file != null)
