@@ -866,15 +866,16 @@ namespace TALBETO
 
 
                         // The dialog opens with the current FileName, and WriteFile runs only when
-                        // the user confirms.
+                        // the user confirms; a failed write leaves its error message in label1.
                         saveFileDialog1.FileName = FileName;
                         if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
                         {
 
                             String r = WriteFile(saveFileDialog1.FileName).ToString().ToUpper();
+                            if (r == "TRUE")
+                                label1.Text = "存檔完成";
                         }
 
-                        label1.Text = "存檔完成";
                         lblname.Text = FileName;
 
                     }

@@ -111,6 +111,10 @@ namespace TALBETO.Tests
                     Click(form, "另存新檔ToolStripMenuItem");
                 Assert.Equal("存檔完成", Get<Label>(form, "label1").Text);
                 Assert.Equal(file, Get<Label>(form, "lblname").Text);
+
+                using (new Ui.Dialogs("/proc/new_saveas.DAT"))
+                    Click(form, "另存新檔ToolStripMenuItem");
+                Assert.NotEqual("存檔完成", Get<Label>(form, "label1").Text);
             }
             string[] lines = File.ReadAllLines(file);
             Assert.Equal(65, lines.Length);
