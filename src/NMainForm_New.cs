@@ -252,7 +252,9 @@ namespace TALBETO
                     // of this method.
                     if (error_stg == "")
                     {
-                        MessageBox.Show("版本錯誤");
+                        // In a finally block, so that the UI's abort of this thread after 3.2 s waits
+                        // until the box is closed (as for a native message box).
+                        try { } finally { MessageBox.Show("版本錯誤"); }
                         error_stg = "1";
                     }
                     port.Close();
@@ -364,10 +366,12 @@ namespace TALBETO
                         {
                             // The failure message shows error_tag so the operator can see which
                             // check set it.
-                            MessageBox.Show("載入失敗="+ error_tag );                          
+                            // Shown inside a finally block: the UI aborts this thread once machstatus is
+                            // 0x40, and the abort must wait until the box is closed (as for a native one).
+                            try { } finally { MessageBox.Show("載入失敗="+ error_tag ); }
                         } else
                         {
-                            MessageBox.Show("載入完成");
+                            try { } finally { MessageBox.Show("載入完成"); }
                         }
 
                         // machstatus 0x40 is the completion signal the UI polling loop waits for.
