@@ -1132,9 +1132,6 @@
                                   }
                               }
                           }
-                          // The relay choice resets to the first item after each save. Cell 8 and
-                          // the cell 119 rule have already read it.
-                          cmbrelay.SelectedIndex = 0;
 
                           metroTile1.Text = strparser(1);
                           metroTile2.Text = strparser(2);

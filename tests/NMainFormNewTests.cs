@@ -72,6 +72,7 @@ namespace TALBETO.Tests
                 Get<TextBox>(form, "metroTextBox5").Text = "Light";
                 Get<ComboBox>(form, "cmbrelay").SelectedItem = "1 ON";
                 Click(form, "metroButton1");
+                Click(form, "metroTile3");
                 Assert.Equal(new[] { "01" }, Cells(form, 2, 8, 8));
                 Assert.Equal(new[] { "02", "0A", "B1" }, Cells(form, 2, 12, 14));
                 Assert.Equal(new[] { "2", "10", "0", "Light" }, Cells(form, 2, 116, 119));
@@ -296,6 +297,114 @@ namespace TALBETO.Tests
                 finally
                 {
                     Microsoft.Win32.Registry.CurrentUser.DeleteSubKey(uninstall + @"\NMainFormNewTests");
+                }
+            }
+        }
+
+        const string C9821 = "57-44-48-20-43-2D-39-38-32-31";
+        const string Confirm = "請確認硬體後確定             ";
+
+        static NMainForm_New FormOnPort(Panel panel)
+        {
+            var form = new NMainForm_New();
+            Click(form, "metroTile43");
+            Get<ComboBox>(form, "SelComPort").SelectedItem = panel.PortName;
+            return form;
+        }
+
+        [Fact]
+        public void RefreshedPortLoadsEveryRowIntoThePanel()
+        {
+            using (var panel = new Panel(C9821, 110))
+            using (var form = FormOnPort(panel))
+            {
+                Assert.True(Get<MetroButton>(form, "metroButton3").Enabled);
+                for (int r = 1; r < 64; r++)
+                    Get<DataGridView>(form, "dataGridView1").Rows[r].Cells[13].Value = r.ToString("X2");
+                // A second load from the same form must run the whole way again.
+                for (int load = 0; load < 2; load++)
+                {
+                    using (var d = new Ui.Dialogs(null, DialogResult.Yes))
+                    {
+                        Click(form, "metroButton3");
+                        // The worker's box may come up after the window has seen the last block acknowledged.
+                        for (int i = 0; i < 50 && d.Texts.Length < 2; i++)
+                            Thread.Sleep(100);
+                        Assert.Equal(new[] { Confirm, "載入完成" }, d.Texts);
+                    }
+                    Assert.Equal("載入完成", Get<Label>(form, "label1").Text);
+                    var blocks = panel.Blocks.Skip(64 * load).ToList();
+                    Assert.Equal(64, blocks.Count);
+                    for (int r = 1; r < 64; r++)
+                        Assert.Equal(Cells(form, r, 0, 114).Select(c => Convert.ToByte(c, 16)).Concat(new byte[] { 0xFF }), blocks[r - 1]);
+                    Assert.StartsWith("0A-AA-A0-17-0D-F4-" + C9821 + "-3F-", BitConverter.ToString(blocks[63]));
+                }
+            }
+        }
+
+        [Fact]
+        public void LoadStopsUnlessConfirmedOrThePanelAnswersWithItsIdentity()
+        {
+            using (var panel = new Panel("41-42-43", 110))
+            using (var form = FormOnPort(panel))
+            {
+                using (var d = new Ui.Dialogs(null, DialogResult.No))
+                {
+                    Click(form, "metroButton3");
+                    Assert.Equal(new[] { Confirm }, d.Texts);
+                }
+                using (var d = new Ui.Dialogs(null, DialogResult.Yes))
+                {
+                    Click(form, "metroButton3");
+                    Assert.Equal(new[] { Confirm, "版本錯誤", "載入失敗" }, d.Texts);
+                }
+                Assert.Equal("載入失敗", Get<Label>(form, "label1").Text);
+                Assert.Empty(panel.Blocks);
+            }
+        }
+
+        // Runs Update (whose last step, opening the vendor page, throws under Mono) and gives back the .DAD row it wrote.
+        static string[] Update(NMainForm_New form)
+        {
+            Record.Exception(() => Click(form, "button8"));
+            string dad = Get<string>(form, "DADFileName");
+            string[] row = File.ReadAllLines(dad).Single().Split(',');
+            File.Delete(dad);
+            return row;
+        }
+
+        [Fact]
+        public void UpdateKeepsTheServersTitleAndOffersTheNewerVersion()
+        {
+            using (var server = new UpdateServer(highversion: "2", title: "Keypad Editor 2"))
+            using (var form = new NMainForm_New())
+            using (var d = new Ui.Dialogs(null, DialogResult.No))
+            {
+                string[] row = Update(form);
+                Assert.Equal(new[] { "GET /update.aspx?version=1" }, server.Requests);
+                Assert.Equal(new[] { "KP", "1" }, row.Take(2));
+                Assert.Equal("Keypad Editor 2", form.decrypt(row[2], ""));
+                Assert.Equal("Keypad Editor 2", form.Text);
+                Assert.Equal(new[] { "已有新版軟體是否要更新?" }, d.Texts);
+            }
+        }
+
+        [Fact]
+        public void UpdateSaysWhenTheVersionIsTheNewestOrTheServerIsDown()
+        {
+            using (var server = new UpdateServer(highversion: "1"))
+            using (var form = new NMainForm_New())
+            {
+                using (var d = new Ui.Dialogs())
+                {
+                    Update(form);
+                    Assert.Equal(new[] { "已是最新版本" }, d.Texts);
+                }
+                server.Stop();
+                using (var d = new Ui.Dialogs())
+                {
+                    Record.Exception(() => Click(form, "button8"));
+                    Assert.Equal(new[] { "請檢查網路連線" }, d.Texts);
                 }
             }
         }
