@@ -22,7 +22,10 @@ namespace TALBETO
             Form form;
             switch (args.Length == 1 ? args[0] : "")
             {
-                case "NMainForm_New": form = new NMainForm_New(); break;
+                case "NMainForm_8821":
+                    form = new NMainForm_8821(); break;
+                case "NMainForm_New":
+                    form = new NMainForm_New(); break;
                 default:
                     form = new NMainForm_p112();
                     break;
