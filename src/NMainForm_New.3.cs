@@ -487,7 +487,8 @@ namespace TALBETO
             if (status1 != "first")
             {
                 savetemp(defaultmetro);
-                defaultmetro = column;
+                // A TX format error leaves its key's number in lblT1status: that key stays the one edited.
+                if (lblT1status.Text == "") defaultmetro = column;
 
             }
             else

@@ -672,6 +672,8 @@ namespace TALBETO
                 param13 = System.Convert.ToInt32(RXTID2.Text);
             }
             SelectTile = column;
+            // The next change of key stores the editor into this row.
+            defaultmetro = column;
 
             try
             {

@@ -99,6 +99,22 @@ namespace TALBETO.Tests
         }
 
         [Fact]
+        public void MalformedTxKeepsItsKeySelectedUntilMended()
+        {
+            using (var form = new NMainForm_New())
+            using (var d = new Ui.Dialogs())
+            {
+                Get<MetroTextBox>(form, "metroTextBox1").Text = "0AB1C";
+                Click(form, "metroTile2");
+                Assert.Equal(new[] { "輸入字串格式錯誤" }, d.Texts);
+                Get<MetroTextBox>(form, "metroTextBox1").Text = "0A-B1";
+                Click(form, "metroTile3");
+                Assert.Equal(new[] { "02", "0A", "B1" }, Cells(form, 1, 12, 14));
+                Assert.Equal(new[] { "0A", "A6", "00" }, Cells(form, 2, 12, 14));
+            }
+        }
+
+        [Fact]
         public void SaveAsWritesTheTableToTheChosenFile()
         {
             string file = Path.GetFullPath("new_saveas.DAT");
@@ -147,6 +163,17 @@ namespace TALBETO.Tests
                 Assert.Equal("2 ON", Get<ComboBox>(form, "cmbrelay").SelectedItem);
                 Assert.Equal("1-Door", Get<MetroTile>(form, "metroTile1").Text);
                 Assert.Equal("8821", Get<MetroComboBox>(form, "metroComboBox1").SelectedItem);
+            }
+            // Opened while another key is selected: key 1 is shown, and a store goes to key 1.
+            using (var form = new NMainForm_New())
+            {
+                Click(form, "metroTile5");
+                using (new Ui.Dialogs(file))
+                    Click(form, "開啟舊檔ToolStripMenuItem");
+                Get<TextBox>(form, "metroTextBox5").Text = "Hall";
+                Click(form, "metroButton1");
+                Assert.Equal("Hall", Cell(form, 1, 119));
+                Assert.Equal("K", Cell(form, 5, 119));
             }
         }
 
