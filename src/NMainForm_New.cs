@@ -95,16 +95,10 @@ namespace TALBETO
             trackval1.Text = "FF";
             trackval2.Text = "FF";
 
-            // The 9821's 3X3 layout: tiles 10 to 12 are not keys.
+            // The designer draws the 9821's 3X3 layout (tiles 10 to 12 hidden).
             metroComboBox2.Items.Add("2X4");
             metroComboBox2.Items.Add("3X3");
             metroComboBox2.SelectedIndex = 1;
-            metroTile10.Enabled = false;
-            metroTile11.Enabled = false;
-            metroTile12.Enabled = false;
-            metroTile10.Style = "White";
-            metroTile11.Style = "White";
-            metroTile12.Style = "White";
 
             metroTile1.Click += new EventHandler(metroTile1_Click);
             metroTile2.Click += new EventHandler(metroTile2_Click);
