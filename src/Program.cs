@@ -27,6 +27,8 @@ namespace TALBETO
                     break;
                 case "NMainForm_8821":
                     form = new NMainForm_8821(); break;
+                case "NMainForm_New":
+                    form = new NMainForm_New(); break;
                 default:
                     form = new NMainForm_p112();
                     break;
