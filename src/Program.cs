@@ -22,8 +22,16 @@ namespace TALBETO
             Form form;
             switch (args.Length == 1 ? args[0] : "")
             {
+                case "Multi_9821":
+                    form = new Multi_9821();
+                    break;
                 case "NMainForm_8821":
                     form = new NMainForm_8821(); break;
+                case "NMainForm_New":
+                    form = new NMainForm_New(); break;
+                case "NMainForm_9821":
+                    form = new NMainForm_9821();
+                    break;
                 case "NMainForm_p812":
                     form = new NMainForm_p812();
                     break;
