@@ -114,7 +114,7 @@ namespace TALBETO
             '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'a', 'b', 'c', 'd', 'e', 'f',
             'A', 'B', 'C', 'D', 'E', 'F', '-'
          };
-        private NMainForm_p812 mainForm = null;
+        private NMainForm_9821 mainForm = null;
         private System.Security.Cryptography.RijndaelManaged AES;
         private System.Security.Cryptography.MD5CryptoServiceProvider MD5;
 

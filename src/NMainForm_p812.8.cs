@@ -842,9 +842,9 @@ namespace TALBETO
 
         public void SetName(Form callingForm)
         {
-            // callingForm must be an NMainForm_p812. With any other type the as cast gives null,
+            // callingForm must be an NMainForm_9821. With any other type the as cast gives null,
             // and the use of mainForm below throws.
-            mainForm = callingForm as NMainForm_p812;
+            mainForm = callingForm as NMainForm_9821;
             InitializeComponent();
             // Clears the calling form's text box through its tbx property.
             mainForm.tbx = "";
