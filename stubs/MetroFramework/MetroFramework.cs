@@ -50,6 +50,15 @@ namespace MetroFramework.Forms
     {
         private bool resizable = true;
 
+        // The designers scale by font from 6x12, and Mono's default font measures larger; the forms' own layout code
+        // (changemodel…) places controls at the designer's coordinates, which are never scaled, so scaled designer
+        // controls and code-placed ones would overlap. The stand-in keeps the designer's coordinates.
+        public new AutoScaleMode AutoScaleMode
+        {
+            get { return base.AutoScaleMode; }
+            set { }
+        }
+
         public bool Resizable
         {
             get { return resizable; }
@@ -136,6 +145,20 @@ namespace MetroFramework.Controls
     public class MetroTabPage : TabPage
     {
         private object style = MetroColorStyle.Default;
+
+        // Mono stacks the page's child windows in the order their handles are made, which need not be the designer's
+        // z-order (the key tiles drawn over the panel picture): restack them in z-order once the page is made.
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            BeginInvoke(new MethodInvoker(() =>
+            {
+                Control[] children = new Control[Controls.Count];
+                Controls.CopyTo(children, 0);
+                for (int i = children.Length - 1; i >= 0; i--)
+                    children[i].BringToFront();
+            }));
+        }
 
         // Takes a MetroColorStyle value or its name as a string.
         public object Style
