@@ -60,6 +60,8 @@ namespace TALBETO.Tests
             public Dialogs(string file = null, params DialogResult[] answers)
             {
                 this.file = file;
+                // Mono's file dialogs open in the desktop folder and refuse to save or open while it is missing.
+                System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
                 this.answers = new Queue<DialogResult>(answers);
                 watcher = new Thread(Watch) { IsBackground = true };
                 watcher.Start();
