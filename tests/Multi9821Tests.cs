@@ -144,6 +144,37 @@ namespace TALBETO.Tests
             Assert.Equal("RX2輸入錯誤字元", Text("newlblone"));
         }
 
+        static void Pump(int ms)
+        {
+            for (int i = 0; i < ms / 50; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        [Fact]
+        public void TheTxCheckMessageIsSeenOnScreen()
+        {
+            form.Show();
+            Pump(1500);
+            Get<MetroTextBox>("metroTextBox1").Text = "01-0G";
+            Pump(1000);
+            var label = Get<MetroLabel>("newlblone");
+            Assert.False(label.Size.IsEmpty);
+            var shot = new System.Drawing.Bitmap(label.Width, label.Height);
+            using (var g = System.Drawing.Graphics.FromImage(shot))
+                g.CopyFromScreen(label.PointToScreen(System.Drawing.Point.Empty), System.Drawing.Point.Empty, label.Size);
+            bool red = false;
+            for (int x = 0; x < shot.Width; x++)
+                for (int y = 0; y < shot.Height; y++)
+                {
+                    var c = shot.GetPixel(x, y);
+                    red |= c.R > 200 && c.G < 90 && c.B < 90;
+                }
+            Assert.True(red, "the red TX check message is not drawn where the label lies");
+        }
+
         [Fact]
         public void StoringAKeyWritesItsRow()
         {

@@ -97,6 +97,17 @@ namespace MetroFramework.Controls
             get { return fontSize; }
             set { fontSize = value; Font = MetroPaint.Font(value, MetroFontWeight.Regular); }
         }
+
+        // Mono's button leaves out a caption taller than its inner area; the tile draws its caption whatever its height.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (TextRenderer.MeasureText(Text, Font).Height <= ClientSize.Height - 8) return;
+            Rectangle inner = Rectangle.Inflate(ClientRectangle, -1, -1);
+            using (SolidBrush back = new SolidBrush(BackColor)) e.Graphics.FillRectangle(back, inner);
+            TextRenderer.DrawText(e.Graphics, Text, Font, inner, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding | TextFormatFlags.NoClipping);
+        }
     }
 
     public class MetroButton : MetroButtonBase
@@ -106,6 +117,17 @@ namespace MetroFramework.Controls
     public class MetroLabel : Label
     {
         private MetroFontSize fontSize = MetroFontSize.Medium;
+
+        // The forms' auto-sized message labels lie where the editor panel stacks above them under Mono: a shown
+        // label's new text brings it to the front, as the real library shows it (sent back first: Mono restacks
+        // nothing for a label already first in its parent's list).
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (!AutoSize || !IsHandleCreated) return;
+            SendToBack();
+            BringToFront();
+        }
 
         public MetroFontSize FontSize
         {
