@@ -53,18 +53,19 @@ namespace TALBETO
         {
             returnTileTX(column);
             // savetemp gets the column shown until now, so it must run before defaultmetro moves
-            // to the new column. On the very first call (status1 "first") there is no earlier
-            // column, so nothing is passed and status1 changes so that later calls do pass it.
+            // to the new column. On a first call (status1 "first": at start and after Open or New)
+            // there is no earlier column, so nothing is passed and status1 changes so that later
+            // calls do pass it; defaultmetro moves to the new column either way.
             if (status1 != "first")
             {
                 savetemp(defaultmetro);
-                defaultmetro = column;
             }
             else
             {
                 status1 = "two";
 
             }
+            defaultmetro = column;
             // A non-empty lblT1status skips loading the form for this one call only, because it is
             // cleared at the end either way.
             if (lblT1status.Text == "")

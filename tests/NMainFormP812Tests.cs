@@ -173,6 +173,28 @@ namespace TALBETO.Tests
             }
         }
 
+        [Fact]
+        public void AfterOpenTheNextKeyClickLeavesTheKeyChosenBeforeAlone()
+        {
+            string file = Path.GetFullPath("p812_reopen.DAT");
+            string[] lines = File.ReadAllLines("Template.DAT");
+            lines[5] = SetField(lines[5], 119, "Heater");
+            File.WriteAllLines(file, lines);
+            using (var f = Open())
+            {
+                Click(f, "metroTile5");
+                Ui.Get<TextBox>(f, "metroTextBox5").Text = "Fan";
+                Ui.Get<TextBox>(f, "metroTextBox1").Text = "A1-B2-C3-D4";
+                Click(f, "metroButton1");
+                using (new Ui.Dialogs(file, DialogResult.No))
+                    Ui.Get<ToolStripMenuItem>(f, "開啟舊檔ToolStripMenuItem").PerformClick();
+                Click(f, "metroTile3");
+                Click(f, "metroTile4");
+                Assert.Equal("Heater", Cell(f, 5, 119));
+                Assert.Equal(lines[5].Split(',').Skip(12).Take(4), Enumerable.Range(12, 4).Select(c => Cell(f, 5, c)));
+            }
+        }
+
         static string SetField(string line, int index, string value)
         {
             string[] cells = line.Split(',');
