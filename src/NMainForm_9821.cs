@@ -233,7 +233,9 @@ namespace TALBETO
                     // the same failure from being announced twice.
                     if (error_stg == "")
                     {
-                        System.Windows.Forms.MessageBox.Show("版本錯誤");
+                        // In a finally block, so that the UI's abort of this thread after 3.2 s waits
+                        // until the box is closed (as for a native message box).
+                        try { } finally { System.Windows.Forms.MessageBox.Show("版本錯誤"); }
                         error_stg = "1";
                     }
 
@@ -338,17 +340,18 @@ namespace TALBETO
                         // Any value other than "ok" is reported together with its tag: 1 is a
                         // reply without 3F, 2 is a version mismatch, 3 is an acknowledgement
                         // without 4F.
+                        // machstatus 64 ends the UI's wait, however long the box stays open; the UI then
+                        // aborts this thread, and inside a finally block the abort waits until the box is
+                        // closed (as for a native message box).
                         if (error_tag != "ok")
                         {
-                            System.Windows.Forms.MessageBox.Show("載入失敗=" + error_tag);
+                            try { } finally { machstatus = 64; System.Windows.Forms.MessageBox.Show("載入失敗=" + error_tag); }
                         }
                         else
                         {
-                            System.Windows.Forms.MessageBox.Show("載入完成");
+                            try { } finally { machstatus = 64; System.Windows.Forms.MessageBox.Show("載入完成"); }
 
                         }
-
-                        machstatus = 64;
                     }
 
                     
@@ -484,7 +487,6 @@ namespace TALBETO
                     }
                     catch
                     {
-                        Thread.ResetAbort();
                         // The topmost owner form keeps the failure message in front of the
                         // progress form.
                         System.Windows.Forms.MessageBox.Show(new Form() { TopMost = true, TopLevel = true },
@@ -494,7 +496,6 @@ namespace TALBETO
                         ed2.Close();
                         return;
                     }
-                    Thread.ResetAbort();
 
                     System.Windows.Forms.MessageBox.Show(new Form() { TopMost = true, TopLevel = true },
                         "載入失敗");

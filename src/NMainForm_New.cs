@@ -174,6 +174,7 @@ namespace TALBETO
         public void import0(object ob)
         {
             error_stg = "";
+            error_tag = "ok";
             // burn stays 0 until the block loop starts. The UI thread checks it after 3200 ms, and
             // a value of 0 at that point means the version phase never finished.
             burn = 0;
@@ -535,14 +536,11 @@ namespace TALBETO
                         }
                         catch (Exception)
                         {
-                            Thread.ResetAbort();
-
                             System.Windows.Forms.MessageBox.Show(new Form { TopMost = true, TopLevel = true }, "載入失敗"); label1.Text = "載入失敗";
                             withEventsField_user_win.Close();
                             return;
                         }
                         
-                        Thread.ResetAbort();
                         System.Windows.Forms.MessageBox.Show(new Form { TopMost = true, TopLevel = true }, "載入失敗"); label1.Text = "載入失敗";
                         withEventsField_user_win.Close();
                         return;

@@ -20,5 +20,14 @@ namespace TALBETO
             StartPosition = FormStartPosition.CenterScreen;
             ControlBox = false;
         }
+
+        /// <summary>
+        /// Mono's Close does nothing while another window is the active modal one (the load worker's
+        /// 版本錯誤 or 載入完成 box when the editor closes this window), so the window is disposed instead.
+        /// </summary>
+        public new void Close()
+        {
+            Dispose();
+        }
     }
 }

@@ -83,14 +83,16 @@ namespace TALBETO.Tests
             return f;
         }
 
-        // 載入, answering Yes; returns once the given message has shown.
+        // 載入, answering Yes, each box 4 s after it shows (longer than the window's 3.2 s wait); returns once the
+        // given message has shown and every box and the loading window have gone.
         static string[] Load(NMainForm_9821 f, string last)
         {
-            using (var d = new Ui.Dialogs(null, DialogResult.Yes))
+            using (var d = new Ui.Dialogs(4000, null, DialogResult.Yes))
             {
                 Ui.Click(f, "metroButton3_Click");
-                for (int i = 0; i < 50 && !d.Texts.Contains(last); i++)
+                for (int i = 0; i < 100 && !(d.Texts.Contains(last) && Application.OpenForms.OfType<Form>().All(x => x.GetType().Name != "MessageBoxForm")); i++)
                     Thread.Sleep(100);
+                Assert.Empty(Application.OpenForms.OfType<Progform>());
                 return d.Texts;
             }
         }

@@ -351,14 +351,7 @@ namespace TALBETO.Tests
                 // A second load from the same form must run the whole way again.
                 for (int load = 0; load < 2; load++)
                 {
-                    using (var d = new Ui.Dialogs(null, DialogResult.Yes))
-                    {
-                        Click(form, "metroButton3");
-                        // The worker's box may come up after the window has seen the last block acknowledged.
-                        for (int i = 0; i < 50 && d.Texts.Length < 2; i++)
-                            Thread.Sleep(100);
-                        Assert.Equal(new[] { Confirm, "載入完成" }, d.Texts);
-                    }
+                    Assert.Equal(new[] { Confirm, "載入完成" }, Load(form, "載入完成"));
                     Assert.Equal("載入完成", Get<Label>(form, "label1").Text);
                     var blocks = panel.Blocks.Skip(64 * load).ToList();
                     Assert.Equal(64, blocks.Count);
@@ -369,24 +362,42 @@ namespace TALBETO.Tests
             }
         }
 
+        /// <summary>
+        /// 載入, Yes, each box answered 4 s after it shows (longer than the window's 3.2 s wait); returns the boxes' texts
+        /// once the given one has been answered and the loading window has gone.
+        /// </summary>
+        static string[] Load(NMainForm_New form, string last)
+        {
+            using (var d = new Ui.Dialogs(4000, null, DialogResult.Yes))
+            {
+                Click(form, "metroButton3");
+                for (int i = 0; i < 100 && !(d.Texts.Contains(last) && Application.OpenForms.OfType<Form>().All(f => f.GetType().Name != "MessageBoxForm")); i++)
+                    Thread.Sleep(100);
+                Assert.Empty(Application.OpenForms.OfType<Progform>());
+                return d.Texts;
+            }
+        }
+
         [Fact]
         public void LoadStopsUnlessConfirmedOrThePanelAnswersWithItsIdentity()
         {
-            using (var panel = new Panel("41-42-43", 110))
-            using (var form = FormOnPort(panel))
+            using (var other = new Panel("41-42-43", 110))
+            using (var panel = new Panel(C9821, 110))
+            using (var form = FormOnPort(other))
             {
                 using (var d = new Ui.Dialogs(null, DialogResult.No))
                 {
                     Click(form, "metroButton3");
                     Assert.Equal(new[] { Confirm }, d.Texts);
                 }
-                using (var d = new Ui.Dialogs(null, DialogResult.Yes))
-                {
-                    Click(form, "metroButton3");
-                    Assert.Equal(new[] { Confirm, "版本錯誤", "載入失敗" }, d.Texts);
-                }
+                Assert.Equal(new[] { Confirm, "版本錯誤", "載入失敗" }, Load(form, "載入失敗"));
                 Assert.Equal("載入失敗", Get<Label>(form, "label1").Text);
-                Assert.Empty(panel.Blocks);
+                Assert.Empty(other.Blocks);
+
+                // The right panel, right after: the load runs the whole way.
+                Get<ComboBox>(form, "SelComPort").SelectedItem = panel.PortName;
+                Assert.Equal(new[] { Confirm, "載入完成" }, Load(form, "載入完成"));
+                Assert.Equal(64, panel.Blocks.Count);
             }
         }
 

@@ -54,12 +54,19 @@ namespace TALBETO.Tests
             public readonly List<string> Shown = new List<string>();
             readonly Queue<DialogResult> answers;
             readonly string file;
+            readonly int delay;
             readonly Thread watcher;
             volatile bool done;
 
-            public Dialogs(string file = null, params DialogResult[] answers)
+            public Dialogs(string file = null, params DialogResult[] answers) : this(0, file, answers)
+            {
+            }
+
+            /// <summary>Answers each message box only delay ms after it shows, as a user who reads it first.</summary>
+            public Dialogs(int delay, string file, params DialogResult[] answers)
             {
                 this.file = file;
+                this.delay = delay;
                 // Mono's file dialogs open in the desktop folder and refuse to save or open while it is missing.
                 System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
                 this.answers = new Queue<DialogResult>(answers);
@@ -70,6 +77,8 @@ namespace TALBETO.Tests
             void Watch()
             {
                 var handled = new HashSet<Form>();
+                var due = new Dictionary<Form, DateTime>();
+                var replies = new Dictionary<Form, DialogResult>();
                 while (!done)
                 {
                     Thread.Sleep(100);
@@ -82,20 +91,27 @@ namespace TALBETO.Tests
                         string type = f.GetType().FullName;
                         if (type.EndsWith("MessageBoxForm"))
                         {
-                            handled.Add(f);
-                            string text = (string)f.GetType().GetField("msgbox_text", Any).GetValue(f);
-                            DialogResult answer;
-                            lock (Shown)
+                            if (!due.ContainsKey(f))
                             {
-                                Shown.Add(text);
-                                answer = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
+                                due[f] = DateTime.Now.AddMilliseconds(delay);
+                                lock (Shown)
+                                {
+                                    Shown.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
+                                    replies[f] = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
+                                }
                             }
+                            if (DateTime.Now < due[f]) continue;
+                            // A box that another thread's box disables ignores the click, as a user's: with a delay,
+                            // it is clicked again while it stays open.
+                            if (delay == 0) handled.Add(f);
+                            due[f] = DateTime.Now.AddMilliseconds(delay);
                             Button[] buttons = (Button[])f.GetType().GetField("buttons", Any).GetValue(f);
                             // Mono's message box buttons carry no DialogResult: find them by their text ("Yes", "No" ...).
-                            Button b = buttons.FirstOrDefault(x => x != null && x.DialogResult == answer)
-                                ?? buttons.FirstOrDefault(x => x != null && x.Text.Replace("&", "") == answer.ToString())
+                            Button b = buttons.FirstOrDefault(x => x != null && x.DialogResult == replies[f])
+                                ?? buttons.FirstOrDefault(x => x != null && x.Text.Replace("&", "") == replies[f].ToString())
                                 ?? buttons.First(x => x != null);
-                            f.BeginInvoke(new MethodInvoker(b.PerformClick));
+                            try { f.BeginInvoke(new MethodInvoker(b.PerformClick)); }
+                            catch (InvalidOperationException) { }
                         }
                         else if (type.EndsWith("DialogForm") && file != null)
                         {
