@@ -75,7 +75,9 @@ namespace TALBETO
                 {
                     if (error_stg == "")
                     {
-                        MessageBox.Show("版本錯誤");
+                        // In a finally block, so that the UI's abort of this thread after 900 ms waits
+                        // until the box is closed (as for a native message box).
+                        try { } finally { MessageBox.Show("版本錯誤"); }
                         error_stg = "1";
                     }
                     
@@ -171,7 +173,8 @@ namespace TALBETO
             {
                 if (error_stg == "")
                 {
-                    MessageBox.Show("硬體連接錯誤");
+                    // In a finally block: the UI aborts this thread when the load falls behind.
+                    try { } finally { MessageBox.Show("硬體連接錯誤"); }
                     error_stg = "1";
                 }
              

@@ -370,7 +370,9 @@ namespace TALBETO
                     error_tag = "2";
                     if (error_stg == "")
                     {
-                        System.Windows.Forms.MessageBox.Show("版本錯誤");
+                        // In a finally block, so that the UI's abort of this thread after 700 ms waits
+                        // until the box is closed (as for a native message box).
+                        try { } finally { System.Windows.Forms.MessageBox.Show("版本錯誤"); }
                         error_stg = "1";
                     }
                     port.Close();

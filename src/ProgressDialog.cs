@@ -1,4 +1,6 @@
+using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 
 namespace TALBETO
 {
@@ -25,18 +27,24 @@ namespace TALBETO
         /// <summary>
         /// Shown from a thread with no message loop (Multi_9821's load shows it from a worker thread and aborts
         /// that thread when done), it is that thread's only window, as a worker's modal dialog is on Windows: the
-        /// other threads' windows stay enabled, and it goes away when its thread is aborted.
+        /// other threads' windows stay enabled, and it goes away when its thread is aborted. An abort that lands
+        /// inside Mono's message loop ends the program, so the loop runs in a finally block, where the abort
+        /// waits, and ends once it sees the abort asked for.
         /// </summary>
         public new DialogResult ShowDialog()
         {
             if (Application.MessageLoop)
                 return base.ShowDialog();
+            Timer watch = new Timer { Interval = 100 };
+            watch.Tick += (s, e) => { if ((Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) != 0) Application.ExitThread(); };
             try
             {
-                Application.Run(this);
             }
             finally
             {
+                watch.Start();
+                Application.Run(this);
+                watch.Dispose();
                 Dispose();
             }
             return DialogResult;

@@ -341,18 +341,35 @@ namespace TALBETO.Tests
 
         const string Panel9821 = "57-44-48-20-43-2D-39-38-32-31";
 
-        /// <summary>重整, the panel's port chosen, 載入; returns the message boxes' texts.</summary>
+        /// <summary>
+        /// 重整, the panel's port chosen, 載入, each box answered 2 s after it shows (longer than the window's 0.9 s
+        /// wait); returns the message boxes' texts once the given one has shown and every box and the progress
+        /// window have gone. An abort that lands in a window's message handling (which ends the program) fails it.
+        /// </summary>
         string[] Load(Panel panel, string last)
         {
-            using (var d = new Ui.Dialogs())
+            Exception landed = null;
+            System.Threading.ThreadExceptionEventHandler record = (s, e) => landed = e.Exception;
+            Application.ThreadException += record;
+            try
             {
-                Ui.Click(form, "metroTile43_Click");
-                Get<ComboBox>("SelComPort").SelectedItem = panel.PortName;
-                Assert.True(Get<MetroButton>("metroButton3").Enabled);
-                Ui.Click(form, "metroButton3_Click");
-                for (int i = 0; i < 50 && !d.Texts.Contains(last); i++)
-                    Thread.Sleep(100);
-                return d.Texts;
+                using (var d = new Ui.Dialogs(2000, null))
+                {
+                    Ui.Click(form, "metroTile43_Click");
+                    Get<ComboBox>("SelComPort").SelectedItem = panel.PortName;
+                    Assert.True(Get<MetroButton>("metroButton3").Enabled);
+                    Ui.Click(form, "metroButton3_Click");
+                    for (int i = 0; i < 200 && !(d.Texts.Contains(last) && Application.OpenForms.OfType<Form>().All(f => f.GetType().Name != "MessageBoxForm")); i++)
+                        Thread.Sleep(100);
+                    Thread.Sleep(200);
+                    Assert.Empty(Application.OpenForms.OfType<ProgressDialog>());
+                    Assert.Null(landed);
+                    return d.Texts;
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= record;
             }
         }
 
@@ -367,8 +384,6 @@ namespace TALBETO.Tests
             {
                 Assert.Equal(new[] { "載入完成" }, Load(panel, "載入完成"));
                 Assert.Equal("載入完成", Text("label1"));
-                Thread.Sleep(200);
-                Assert.Empty(Application.OpenForms.OfType<ProgressDialog>());
                 var rows = Enumerable.Range(1, 64).Select(r => Enumerable.Range(0, 116).Select(c => Convert.ToByte(Cell(r, c), 16)));
                 Assert.Equal(rows, panel.Blocks);
                 Assert.Equal(new byte[] { 0x01, 0x5A }, panel.Blocks[1].Skip(12).Take(2));
@@ -377,13 +392,18 @@ namespace TALBETO.Tests
         }
 
         [Fact]
-        public void LoadRefusesAPanelOfAnotherModel()
+        public void LoadRefusesAPanelOfAnotherModelOrNoneAndTheNextLoadStillSucceeds()
         {
-            using (var panel = new Panel("57-44-48-20-43-2D-50-31-31-32", 20))
+            using (var other = new Panel("57-44-48-20-43-2D-50-31-31-32", 20))
+            using (var none = new Panel())
+            using (var panel = new Panel(Panel9821, 20))
             {
-                Assert.Equal(new[] { "版本錯誤", "載入失敗" }, Load(panel, "載入失敗"));
+                Assert.Equal(new[] { "版本錯誤", "載入失敗" }, Load(other, "載入失敗").OrderBy(t => t));
                 Assert.Equal("載入失敗", Text("label1"));
-                Assert.Empty(panel.Blocks);
+                Assert.Empty(other.Blocks);
+                Assert.Equal(new[] { "載入失敗" }, Load(none, "載入失敗"));
+                Assert.Equal(new[] { "載入完成" }, Load(panel, "載入完成"));
+                Assert.Equal(64, panel.Blocks.Count);
             }
         }
     }

@@ -301,10 +301,19 @@ namespace TALBETO.Tests
             return form;
         }
 
-        static void WaitFor(Ui.Dialogs d, string text)
+        /// <summary>
+        /// 載入, Yes, each box answered 2 s after it shows (longer than the window's 0.7 s wait); returns the boxes'
+        /// texts once the given one has shown and every box has gone.
+        /// </summary>
+        static string[] Load(NMainForm_p812 f, string last)
         {
-            for (int i = 0; i < 200 && !d.Texts.Contains(text); i++)
-                Thread.Sleep(100);
+            using (var d = new Ui.Dialogs(2000, null, DialogResult.Yes))
+            {
+                Click(f, "metroButton3");
+                for (int i = 0; i < 200 && !(d.Texts.Contains(last) && Application.OpenForms.OfType<Form>().All(x => x.GetType().Name != "MessageBoxForm")); i++)
+                    Thread.Sleep(100);
+                return d.Texts;
+            }
         }
 
         [Fact]
@@ -329,12 +338,7 @@ namespace TALBETO.Tests
                 for (int load = 0; load < 2; load++)
                 {
                     Ui.Get<ComboBox>(f, "metroComboBox2").SelectedItem = layouts[load][0];
-                    using (var d = new Ui.Dialogs(null, DialogResult.Yes))
-                    {
-                        Click(f, "metroButton3");
-                        WaitFor(d, "載入完成");
-                        Assert.Equal(new[] { "請確認硬體後確定             ", "載入完成" }, d.Texts);
-                    }
+                    Assert.Equal(new[] { "請確認硬體後確定             ", "載入完成" }, Load(f, "載入完成"));
                     Assert.Equal("載入完成", Text(f, "label1"));
                     var blocks = panel.Blocks.Skip(64 * load).ToList();
                     Assert.Equal(64, blocks.Count);
@@ -362,17 +366,20 @@ namespace TALBETO.Tests
         static byte[] Hex(string s) { return s.Split('-').Select(b => Convert.ToByte(b, 16)).ToArray(); }
 
         [Fact]
-        public void PanelOfAnotherModelIsRefusedAndNothingIsWritten()
+        public void PanelOfAnotherModelIsRefusedAndTheNextLoadStillSucceeds()
         {
-            using (var panel = new Panel(C9821, 110))
-            using (var f = FormOnPort(panel, "2X3"))
-            using (var d = new Ui.Dialogs(null, DialogResult.Yes))
+            using (var other = new Panel(C9821, 110))
+            using (var panel = new Panel(P112, 110))
+            using (var f = FormOnPort(other, "2X3"))
             {
-                Click(f, "metroButton3");
-                WaitFor(d, "載入失敗");
-                Assert.Equal(new[] { "請確認硬體後確定             ", "版本錯誤", "載入失敗" }, d.Texts);
+                // The worker's box waits for the user, so the window's abort lands after it, in the catch that reports it.
+                Assert.Equal(new[] { "請確認硬體後確定             ", "版本錯誤", "載入失敗", "硬體連接錯誤" }, Load(f, "硬體連接錯誤"));
                 Assert.Equal("載入失敗", Text(f, "label1"));
-                Assert.Empty(panel.Blocks);
+                Assert.Empty(other.Blocks);
+
+                Ui.Get<ComboBox>(f, "SelComPort").SelectedItem = panel.PortName;
+                Assert.Equal(new[] { "請確認硬體後確定             ", "載入完成" }, Load(f, "載入完成"));
+                Assert.Equal(64, panel.Blocks.Count);
             }
         }
 

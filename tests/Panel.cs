@@ -21,12 +21,17 @@ namespace TALBETO.Tests
         /// <summary>The /dev/ttyUSB* link the editor opens; SerialPort.GetPortNames() lists it.</summary>
         public readonly string PortName;
 
+        /// <summary>A port with nothing behind it: its far end never reads or answers.</summary>
+        public Panel() : this(null, 0)
+        {
+        }
+
         public Panel(string identity, int replyLength)
         {
             PortName = "/dev/ttyUSB" + (Process.GetCurrentProcess().Id * 10 + count++ % 10);
             string device = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "panel.py");
-            socat = Process.Start(new ProcessStartInfo("socat",
-                "pty,raw,echo=0,link=" + PortName + " EXEC:\"python3 " + device + " " + identity + " " + replyLength + " " + dump + "\"")
+            string far = identity == null ? "sleep 3600" : "python3 " + device + " " + identity + " " + replyLength + " " + dump;
+            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + PortName + " EXEC:\"" + far + "\"")
                 { UseShellExecute = false });
             for (int i = 0; i < 100 && !File.Exists(PortName); i++)
                 Thread.Sleep(50);
