@@ -601,8 +601,8 @@ namespace TALBETO
                     metroTile7.Enabled = true;
                     metroTile8.Enabled = true;
                     metroTile9.Enabled = true;
-                    metroTile10.Enabled = true;
-                    metroTile11.Enabled = true;
+                    metroTile10.Enabled = false;
+                    metroTile11.Enabled = false;
                     metroTile10.Style = MetroFramework.MetroColorStyle.White;
                     metroTile11.Style = MetroFramework.MetroColorStyle.White;
                     metroTile12.Style = MetroFramework.MetroColorStyle.White;
