@@ -24,6 +24,7 @@ namespace TALBETO
             // each new attempt.
             error_stg = "";
             burn = 0;
+            machstatus = 0;
             string comport = (string)ob;
             try
             {
