@@ -334,8 +334,9 @@ namespace TALBETO
                 // byte, and anything longer must be dash-separated.
                 if (metroTextBox1.Text.Length < 2)
                 {
-                    // With fewer than two characters, only cell 13 is set to "FF" here. Cell 12 is
-                    // filled later from whatever TXTID already shows.
+                    // With fewer than two characters, cell 13 is set to "FF" here. Cell 12 is
+                    // filled later from the count of zero set in TXTID.
+                    TXTID.Text = "0";
                     dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
                 }
                 else if (metroTextBox1.Text.Length == 2)
