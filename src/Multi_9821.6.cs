@@ -440,9 +440,9 @@ namespace TALBETO
             comboBox_Action.Items.Clear();
             // Entry 0 is a placeholder that CallForm1_Click ignores.
             comboBox_Action.Items.Add("Function");
-            // CallForm1_Click opens forms by index alone, following the layout of the model 0
-            // list. Adding, removing or reordering entries here changes which form each choice
-            // opens.
+            // CallForm1_Click opens forms by index, following the layout of the model 0 list and
+            // translating the model 1 and 2 lists to it. Adding, removing or reordering entries
+            // here changes which form each choice opens.
             switch (comboModel.SelectedIndex)
             {
                 case 0:
@@ -518,7 +518,12 @@ namespace TALBETO
                 Scene_10 _Scene_10 = new Scene_10(this);
                 FSingle_5685 _Single2 = new FSingle_5685(this);
                 FMulti_5685 _Multi2 = new FMulti_5685(this);
-                switch (comboBox_Action.SelectedIndex)
+                int index = comboBox_Action.SelectedIndex;
+                if ((comboModel.SelectedIndex == 1 || comboModel.SelectedIndex == 2) && index > 0 && index < 14)
+                {
+                    index = new int[] { 0, 6, 7, 10, 8, 11, 12, 13, 14, 15, 16, 4, 2, 3 }[index];
+                }
+                switch (index)
                 {
                     // Cases 1, 5 and 9 are the header entries and open nothing.
                     case 1:
