@@ -15,7 +15,7 @@ namespace TALBETO
     public partial class Multi_9821 : MetroForm
     {
         /// <summary>
-        /// Click handler for the TX list. It checks the last character against this.letters, writes
+        /// Click handler for the TX list. It checks each character against this.letters, writes
         /// the count of hyphen-separated entries to TXTID, applies a length limit under 144 and
         /// enables or disables the two RX boxes (metroTextBox7 and metroTextBox8). It runs on
         /// click, not on text change, so the labels show the text as it was when the box was
@@ -35,11 +35,10 @@ namespace TALBETO
             {
                 for (int i = 0; i < letters.Length; i++)
                 {
-                    // Every pass reads the same final character, so the result equals a single
-                    // check. A bad character earlier in the text passes this test.
-                    letter = letters[letters.Length - 1].ToString();
+                    // Each pass reads one character. The first bad character ends the loop.
+                    letter = letters[i].ToString();
                     // IndexOfAny returns -1 when the character is absent, so this branch runs only
-                    // when the last character is one of this.letters.
+                    // when the character is one of this.letters.
                     if (!(letter.IndexOfAny(this.letters) < 0))
                     {
                         newlblone.Text = "";
@@ -49,12 +48,13 @@ namespace TALBETO
                     else
                     {
 
-                        // A bad last character disables both RX boxes. They come back only when a
+                        // A bad character disables both RX boxes. They come back only when a
                         // later check in one of the three handlers enables them, or through the
                         // path further down.
                         newlblone.Text = "TX輸入錯誤字元";
                         metroTextBox7.Enabled = false;
                         metroTextBox8.Enabled = false;
+                        break;
                     }
 
                 }
@@ -533,12 +533,11 @@ namespace TALBETO
                     }
 
                     // These lines run on both sides of the limit test and after the character
-                    // check. So for text longer than two characters that parses without an
-                    // exception, metroTextBox7 and metroTextBox8 end up enabled whatever the
-                    // character check decided. The character message stays in newlblone unless the
-                    // limit message replaced it.
-                    metroTextBox7.Enabled = true;
-                    metroTextBox8.Enabled = true;
+                    // check. They enable metroTextBox7 and metroTextBox8 only when neither the
+                    // character check nor the limit test set a message. The character message stays
+                    // in newlblone unless the limit message replaced it.
+                    metroTextBox7.Enabled = newlblone.Text == "";
+                    metroTextBox8.Enabled = newlblone.Text == "";
                 }
                 catch
                 {
@@ -581,8 +580,8 @@ namespace TALBETO
             {
                 for (int i = 0; i < letters.Length; i++)
                 {
-                    // Only the final character is tested, and every pass tests the same one.
-                    letter = letters[letters.Length - 1].ToString();
+                    // Each pass tests one character. The first bad character ends the loop.
+                    letter = letters[i].ToString();
                     if (!(letter.IndexOfAny(this.letters) < 0))
                     {
                         newlblone.Text = "";
@@ -596,6 +595,7 @@ namespace TALBETO
                         newlblone.Text = "RX輸入錯誤字元";
                         metroTextBox1.Enabled = false;
                         metroTextBox8.Enabled = false;
+                        break;
                     }
 
                 }
@@ -816,8 +816,8 @@ namespace TALBETO
             {
                 for (int i = 0; i < letters.Length; i++)
                 {
-                    // Only the final character is tested, the same one on every pass.
-                    letter = letters[letters.Length - 1].ToString();
+                    // Each pass tests one character. The first bad character ends the loop.
+                    letter = letters[i].ToString();
                     if (!(letter.IndexOfAny(this.letters) < 0))
                     {
                         newlblone.Text = "";
@@ -831,6 +831,7 @@ namespace TALBETO
                         newlblone.Text = "RX2輸入錯誤字元";
                         metroTextBox7.Enabled = false;
                         metroTextBox1.Enabled = false;
+                        break;
                     }
 
                 }
