@@ -32,6 +32,15 @@ namespace TALBETO
             }
             else
             {
+                int picCheck;
+                if ((comboBox2.Text != "" && !int.TryParse(comboBox2.Text, out picCheck))
+                    || (comboBox3.Text != "" && !int.TryParse(comboBox3.Text, out picCheck))
+                    || (comboBox4.Text != "" && !int.TryParse(comboBox4.Text, out picCheck))
+                    || (comboBox5.Text != "" && !int.TryParse(comboBox5.Text, out picCheck)))
+                {
+                    MessageBox.Show("輸入字串格式錯誤");
+                    return;
+                }
                 // Exactly one of the two switches below runs. With no name, the tile shows only
                 // its number. With a name, it shows "number-name", for example 7 and "TV" give
                 // "7-TV". Only buttons 1-42 and 61-69 have cases. Any other number leaves every
@@ -361,9 +370,8 @@ namespace TALBETO
                 String picValue = metroTrackBar1.Value.ToString() == "0" ? "FF" : transsixteen(metroTrackBar1.Value).ToString();
                 // These four boxes take decimal text that is stored as hex. For example, "200"
                 // gives Convert.ToString(200, 16) = "c8", which is upper-cased to "C8" when
-                // stored. An empty box gives "FF". Non-numeric text makes Convert.ToInt32 throw a
-                // FormatException. These lines are outside every try block, so the exception
-                // leaves savetemp after the serial, relay and key cells are already written.
+                // stored. An empty box gives "FF". Non-numeric text is turned away at the start
+                // of this method, before any cell is written.
                 String Jpeglegth = comboBox2.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox2.Text), 16));
                 String Jpgwidth = comboBox3.Text == ""?"FF": addzero(Convert.ToString(Convert.ToInt32(comboBox3.Text), 16));
                 String Jpgheight = comboBox4.Text == ""?"FF": addzero(Convert.ToString(Convert.ToInt32(comboBox4.Text), 16));
@@ -394,10 +402,10 @@ namespace TALBETO
                 dataGridView1.Rows[SelectTile].Cells[99].Value = Jpeglegth.ToUpper();// Jpeglegth
 
                 // A TX entry shorter than two characters stores "FF" as the first byte. Column 12
-                // is not set here. It is filled later from TXTID, which keeps whatever it held
-                // before.
+                // is not set here. It is filled later from TXTID, which is set to 0 here.
                 if (metroTextBox1.Text.Length < 2)
                 {
+                    TXTID.Text = "0";
                     dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
                 }
                 else if (Convert.ToInt32(metroTextBox1.Text.Length) == 2)
@@ -973,7 +981,7 @@ namespace TALBETO
                         {
                             dataGridView1.Rows[SelectTile].Cells[121].Value = "0";//文字開關背光
                         }
-                        for (int i = 0; i < _M4arar2_len; i++)
+                        for (int i = 0; i < 1; i++)
                         {
                             if (metroComboBox1.SelectedIndex == 0)
                             {
