@@ -340,17 +340,19 @@ namespace TALBETO
             comboBox_Action.SelectedIndex = 0;
             checkBox2.Checked = true;
            
-            // If the old copy can't be deleted, the constructor returns here. The template load,
-            // the control defaults and every event handler attached below are then skipped.
+            // If the old copy can't be deleted, the error is shown and the existing copy is read
+            // as it is, so the rest of the setup still runs.
+            bool templateCopied = true;
             if (File.Exists("Template_1.DAT"))
             {
                 try { File.Delete("Template_1.DAT"); }
-                catch (IOException) { return; }
+                catch (IOException ex) { templateCopied = false; MessageBox.Show(ex.Message); }
             }
 
             // Template.DAT must exist in the working directory, or this throws. The editor reads
             // the copy, not Template.DAT.
-            File.Copy("Template.DAT", "Template_1.DAT", true);
+            if (templateCopied)
+                File.Copy("Template.DAT", "Template_1.DAT", true);
          
             ReadFile("Template_1.DAT", "0");
             label2.Text = "default";
