@@ -359,7 +359,13 @@ namespace TALBETO
                 string Knob = metroTrackBar1.Value.ToString() == "0" ? "FF" : transsixteen(metroTrackBar1.Value).ToString();
                 // Convert.ToString(n, 16) gives lowercase hex with no padding, e.g. 10 becomes
                 // "a", so addzero is applied and the cells are upper-cased later. Non-numeric text
-                // throws FormatException here, outside any try block. Empty text stores "FF".
+                // shows the format error and stops the save here. Empty text stores "FF".
+                int parsed;
+                if ((comboBox2.Text != "" && !int.TryParse(comboBox2.Text, out parsed)) || (comboBox3.Text != "" && !int.TryParse(comboBox3.Text, out parsed)) || (comboBox4.Text != "" && !int.TryParse(comboBox4.Text, out parsed)) || (comboBox5.Text != "" && !int.TryParse(comboBox5.Text, out parsed)))
+                {
+                    label1.Text = "輸入字串格式錯誤";
+                    return;
+                }
                 string TimeoutTimer = comboBox2.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox2.Text), 16));
                 string LEDValue = comboBox3.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox3.Text), 16));
                 string BeepFreq = comboBox4.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox4.Text), 16));
@@ -402,6 +408,7 @@ namespace TALBETO
                 // characters is taken as one byte with count "01" and is not split.
                 if (metroTextBox1.Text.Length < 2)
                     {
+                        TXTID.Text = "0";
                         dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
                     }
                     else if (metroTextBox1.Text.Length == 2)
@@ -478,6 +485,7 @@ namespace TALBETO
                         catch
                         {
                             label1.Text = "輸入字串格式錯誤";
+                            return;
                         }
                     }
                 #endregion
@@ -588,7 +596,7 @@ namespace TALBETO
                     #region 存檔回傳，檢查需要回傳檔案
                     // This overwrites the count in cell 12 written in the TX block, using whatever
                     // TXTID holds now. When the TX text was shorter than two characters, TXTID was
-                    // not updated and keeps its earlier value. A count of "0" is stored as "FF".
+                    // set to "0". A count of "0" is stored as "FF".
                     dataGridView1.Rows[SelectTile].Cells[12].Value = TXTID.Text == "0" ? "FF" : transsixteen(Convert.ToInt32(TXTID.Text)).ToUpper();
                     dataGridView1.Rows[SelectTile].Cells[60].Value = RXTID.Text == "0" ? "FF" : transsixteen(Convert.ToInt32(RXTID.Text)).ToUpper();
                     dataGridView1.Rows[SelectTile].Cells[78].Value = RXTID2.Text == "0" ? "FF" : transsixteen(Convert.ToInt32(RXTID2.Text)).ToUpper();
