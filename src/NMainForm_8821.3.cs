@@ -714,9 +714,9 @@ namespace TALBETO
                     }
                     catch
                     {
-                        // After this message the method still carries on with the other ID fields
-                        // and the save.
+                        // After this message the method stops, and no file is written.
                         label1.Text = "輸入字串格式錯誤";
+                        return;
                     }
                 }
                
