@@ -474,6 +474,7 @@ namespace TALBETO
                 metroTrackBar1.Value--;
                 double output = metroTrackBar1.Value;              
                 metroLabel15.Text = (output / 2).ToString() + "s";
+                metroTrackBar1_Scroll(metroTrackBar1, EventArgs.Empty);
             }
         }
 
@@ -488,6 +489,7 @@ namespace TALBETO
                 metroTrackBar1.Value++;
                 double output = metroTrackBar1.Value ;              
                 metroLabel15.Text = (output / 2).ToString() + "s";
+                metroTrackBar1_Scroll(metroTrackBar1, EventArgs.Empty);
             }
         }
         /// <summary>
