@@ -215,10 +215,14 @@ namespace TALBETO
             int select = comboModel.SelectedIndex;
             if (select != 0)
             {
+                if (comboBox_Action.SelectedIndex > 0)
+                    comboBox_Action.SelectedIndex = 0;
+                while (comboBox_Action.Items.Count > 1)
+                    comboBox_Action.Items.RemoveAt(1);
                 switch (select)
                 {
-                    // Both models offer the same two actions. They are appended after whatever
-                    // items the list already holds.
+                    // Both models offer the same two actions. They replace any actions after
+                    // the placeholder entry.
                     case 1:
                         comboBox_Action.Items.Add("單控");
                         comboBox_Action.Items.Add("電源");
