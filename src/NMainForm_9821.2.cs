@@ -307,12 +307,21 @@ namespace TALBETO
                 string tb1val = metroTrackBar1.Value.ToString() == "0" ? "FF" : transsixteen(metroTrackBar1.Value).ToString();
                 // comboBox2-5 take decimal text. Empty text becomes "FF"; otherwise the number is
                 // written in lowercase base 16 (12 gives "c") before addzero. Non-numeric text
-                // makes Convert.ToInt32 throw here, outside any try block, and this happens after
-                // the caption and the serial, relay and key cells are already written.
-                string comboBox2val = comboBox2.Text == "" ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox2.Text), 16));
-                string comboBox3val = comboBox3.Text == "" ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox3.Text), 16));
-                string comboBox4val = comboBox4.Text == "" ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox4.Text), 16));
-                string comboBox5val = comboBox5.Text == "" ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox5.Text), 16));
+                // shows the format-error message and leaves the handler, after the caption and the
+                // serial, relay and key cells are already written.
+                string comboBox2val, comboBox3val, comboBox4val, comboBox5val;
+                try
+                {
+                    comboBox2val = comboBox2.Text == "" ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox2.Text), 16));
+                    comboBox3val = comboBox3.Text == "" ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox3.Text), 16));
+                    comboBox4val = comboBox4.Text == "" ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox4.Text), 16));
+                    comboBox5val = comboBox5.Text == "" ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox5.Text), 16));
+                }
+                catch
+                {
+                    MessageBox.Show("輸入字串格式錯誤");
+                    return;
+                }
                 // Only "None", "1S", "2S" and "3S" are mapped. Any other text, including empty,
                 // gives "00", which is not the same as "FF" for "None".
                 string comboBox2s = "00";
@@ -344,10 +353,11 @@ namespace TALBETO
                 string stxt = this.metroTextBox1.Text;
                 string[] Multitmp = new string[0];
                 // This checks the raw text length, before any split. One character means no send
-                // bytes: only column 13 becomes "FF". TXTID is not changed in that case, so the
-                // count written to column 12 further down is whatever TXTID already held.
+                // bytes: column 13 becomes "FF". TXTID is set to "0" in that case, so column 12
+                // further down becomes "FF" as well.
                 if (this.metroTextBox1.Text.Length < 2)
                 {
+                    this.TXTID.Text = "0";
                     dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
                 }
                 else
