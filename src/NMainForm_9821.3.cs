@@ -137,7 +137,7 @@ namespace TALBETO
 
         private string strparser(int row)
         {
-            string text = row + "-" + dataGridView1.Rows[row].Cells[119].Value.ToString();
+            string text = row + "-" + Convert.ToString(dataGridView1.Rows[row].Cells[119].Value);
             if (text == "K")
             {
                 text = row.ToString();
@@ -151,7 +151,10 @@ namespace TALBETO
             if (openFileDialog1.FileName != "")
             {
                 dataGridView1.Rows.Clear();
-                ReadFile(openFileDialog1.FileName, "1");
+                if (!ReadFile(openFileDialog1.FileName, "1") || dataGridView1.Rows.Count < 43)
+                {
+                    return;
+                }
 
                 string filename = openFileDialog1.FileName;
                 string Extension = System.IO.Path.GetExtension(filename);
