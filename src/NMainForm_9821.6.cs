@@ -595,8 +595,7 @@ namespace TALBETO
                     comboBox_Action.Items.Add("場景記憶");
                     break;
                 // Models 1 and 2 list their functions in a different order from model 0.
-                // CallForm1_Click still uses the model 0 positions, so the same index opens the
-                // same dialog whatever text it shows here.
+                // CallForm1_Click maps their positions to the model 0 positions before dispatch.
                 case 1:
                     comboBox_Action.Items.Add("5645S-單控");
                     comboBox_Action.Items.Add("5645S-連控");
@@ -641,6 +640,9 @@ namespace TALBETO
             // position, not by text, so adding, removing or reordering entries in that list
             // changes which dialog opens.
             int tmpindex = comboBox_Action.SelectedIndex;
+            // Models 1 and 2 use another order, so their positions are mapped to model 0 positions.
+            if ((comboModel.SelectedIndex == 1 || comboModel.SelectedIndex == 2) && tmpindex > 0 && tmpindex < 14)
+                tmpindex = new int[] { 0, 6, 7, 10, 8, 11, 12, 13, 14, 15, 16, 4, 2, 3 }[tmpindex];
             // An index of -1, meaning nothing is selected, also passes this test, but it matches
             // no case, so no dialog opens.
             if (tmpindex != 0)
