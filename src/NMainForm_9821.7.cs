@@ -483,6 +483,7 @@ namespace TALBETO
                 {
                     // Send text shorter than two characters stores FF as the first byte, and this
                     // branch leaves cell 12 alone.
+                    this.TXTID.Text = "0";
                     this.dataGridView1.Rows[this.SelectTile].Cells[13].Value = "FF";
                 }
                 else if (this.metroTextBox1.Text.Length == 2)
@@ -734,8 +735,8 @@ namespace TALBETO
                         string rxCountText = this.RXTID.Text;
                         string rx2CountText = this.RXTID2.Text;
                         // The hex counts are rebuilt from the count labels, and "0" becomes FF.
-                        // When the send text has fewer than two characters, TXTID is not set in
-                        // this call, so cell 12 takes whatever count the label already shows.
+                        // When the send text has fewer than two characters, TXTID is set to "0"
+                        // in this call, so cell 12 takes FF.
                         this.dataGridView1.Rows[this.SelectTile].Cells[12].Value = (this.TXTID.Text == "0") ? "FF" : this.addzero(this.transsixteen(Convert.ToInt32(this.TXTID.Text)).ToUpper());
                         this.dataGridView1.Rows[this.SelectTile].Cells[0x3c].Value = (this.RXTID.Text == "0") ? "FF" : this.addzero(this.transsixteen(Convert.ToInt32(this.RXTID.Text)).ToUpper());
                         this.dataGridView1.Rows[this.SelectTile].Cells[0x4e].Value = (this.RXTID2.Text == "0") ? "FF" : this.addzero(this.transsixteen(Convert.ToInt32(this.RXTID2.Text)).ToUpper());
