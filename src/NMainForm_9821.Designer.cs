@@ -18,7 +18,7 @@ namespace TALBETO
             {
                 for (int i = 0; i < charValue.Length; i++)
                 {
-                    str = charValue[charValue.Length - 1].ToString();
+                    str = charValue[i].ToString();
                     if (str.IndexOfAny(letters) >= 0)
                     {
                         newlblone.Text = "";
@@ -30,6 +30,7 @@ namespace TALBETO
                         newlblone.Text = "TX輸入錯誤字元";
                         metroTextBox7.Enabled = false;
                         metroTextBox8.Enabled = false;
+                        break;
                         
                     }
                 }
@@ -551,8 +552,8 @@ namespace TALBETO
                     }
 
                     //確定沒有錯誤帶入確定
-                    metroTextBox7.Enabled = true;
-                    metroTextBox8.Enabled = true;
+                    metroTextBox7.Enabled = newlblone.Text == "";
+                    metroTextBox8.Enabled = newlblone.Text == "";
                 }
                 catch
                 {
