@@ -509,7 +509,7 @@ namespace TALBETO
 
                 label1.Text = "載入中";
                 // At most 200 polls, about 20 s. If none of the tests below fires and machstatus
-                // never reaches 64, the loop ends and only the progress form is closed.
+                // never reaches 64, the loop ends, the load counts as failed and the port is closed.
                 for (int i = 0; i < 200; i++)
                 {
                     Thread.Sleep(100);
@@ -933,6 +933,20 @@ namespace TALBETO
 
 
 
+                label1.Text = "載入失敗";
+                port.Close();
+                port.Dispose();
+                if (threads[0].ThreadState.ToString() == "Running")
+                {
+                    threads[0].Abort();
+                    threads[1].Abort();
+                }
+
+                if (threads[1].ThreadState.ToString() == "Running")
+                {
+                    threads[0].Abort();
+                    threads[1].Abort();
+                }
             }
             catch
             {
