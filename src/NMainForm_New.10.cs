@@ -226,14 +226,23 @@ namespace TALBETO
 
                 // The combo text must be a decimal integer. It is parsed with Convert.ToInt32 and
                 // rewritten in lowercase base 16, e.g. "12" becomes "c" and "255" becomes "ff",
-                // before addzero and the later ToUpper. Non-numeric text throws FormatException
-                // outside any try, so the handler stops with the earlier cells already written. A
+                // before addzero and the later ToUpper. Non-numeric text shows the format message
+                // and the handler stops with the earlier cells already written. A
                 // negative number yields eight hex digits, e.g. -1 gives "ffffffff". An empty box
                 // stores "FF".
-                string forecolor = comboBox2.Text == "" ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox2.Text), 16));
-                string backcolor = comboBox3.Text == "" ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox3.Text), 16));
-                string confbackcolor = comboBox4.Text == "" ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox4.Text), 16));
-                string time = comboBox5.Text == "" ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox5.Text), 16));
+                string forecolor, backcolor, confbackcolor, time;
+                try
+                {
+                    forecolor = comboBox2.Text == "" ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox2.Text), 16));
+                    backcolor = comboBox3.Text == "" ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox3.Text), 16));
+                    confbackcolor = comboBox4.Text == "" ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox4.Text), 16));
+                    time = comboBox5.Text == "" ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox5.Text), 16));
+                }
+                catch
+                {
+                    System.Windows.Forms.MessageBox.Show("輸入字串格式錯誤");
+                    return;
+                }
 
 
                 // An item with no case keeps "00", which differs from "None" ("FF").
