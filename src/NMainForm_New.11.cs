@@ -33,6 +33,7 @@ namespace TALBETO
             string regKeyAppRoot = @"Software\Microsoft\Windows\CurrentVersion\Uninstall";
             using (RegistryKey regKeyAppRootUser = Registry.CurrentUser.OpenSubKey(regKeyAppRoot))
             {
+                if (regKeyAppRootUser != null)
                 foreach (string appKeyName in regKeyAppRootUser.GetSubKeyNames())
                 {
                     using (RegistryKey appKey = regKeyAppRootUser.OpenSubKey(appKeyName))
