@@ -182,11 +182,20 @@ namespace TALBETO
                 string string96 = metroTrackBar1.Value.ToString() == "0" ? "FF" : transsixteen(metroTrackBar1.Value).ToString();  //Brightness
                 // Empty text means not set and stores FF. Otherwise the text must be a decimal
                 // integer, e.g. "20" becomes hex "14". Convert.ToInt32 throws on other text, and
-                // these lines run outside any try block.
-                string string99 = comboBox2.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox2.Text), 16));    //Delay
-                string string77 = comboBox3.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox3.Text), 16));    //Repeat time
-                string string95 = comboBox4.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox4.Text), 16));    //Mouse repeat
-                string string97 = comboBox5.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox5.Text), 16));    //Touch repeat
+                // the catch below shows the format message and returns.
+                string string99, string77, string95, string97;
+                try
+                {
+                    string99 = comboBox2.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox2.Text), 16));    //Delay
+                    string77 = comboBox3.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox3.Text), 16));    //Repeat time
+                    string95 = comboBox4.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox4.Text), 16));    //Mouse repeat
+                    string97 = comboBox5.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox5.Text), 16));    //Touch repeat
+                }
+                catch
+                {
+                    MessageBox.Show("輸入字串格式錯誤");
+                    return;
+                }
                 string strtxtcase106 = "00";
                 // Only None gives FF. Text not in the list keeps 00.
                 switch (comboBox1.Text)
