@@ -129,7 +129,10 @@ namespace TALBETO
 
 
 
-                ReadFile(openFileDialog1.FileName, "1");
+                if (!ReadFile(openFileDialog1.FileName, "1") || dataGridView1.Rows.Count < 43)
+                {
+                    return;
+                }
                 string source = openFileDialog1.FileName;
                 string extension = Path.GetExtension(source);
 
@@ -276,8 +279,9 @@ namespace TALBETO
             }
             catch (Exception error)
             {
+                label1.Text = error.Message;
             }
-            return true;
+            return false;
         }
 
         private string ReadDataGrid(int row1,int cell1)
