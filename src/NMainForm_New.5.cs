@@ -876,6 +876,8 @@ namespace TALBETO
             // SelectedIndex is -1 when nothing is selected; that passes the check below but
             // matches no case, so no dialog opens.
             int s_column = comboBox_Action.SelectedIndex; //要複製哪個flag
+            if ((comboModel.SelectedIndex == 1 || comboModel.SelectedIndex == 2) && s_column > 0)
+                s_column = new int[] { 0, 6, 7, 10, 8, 11, 12, 13, 14, 15, 16, 4, 2, 3 }[s_column];
             if (s_column != 0)
             {
                 // Every dialog is constructed on each click and receives this form, so all their
