@@ -410,6 +410,7 @@ namespace TALBETO
 
                 this.metroTile61.TabIndex = 214;
                 this.metroTile61.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                this.metroTile61.Click -= new System.EventHandler(this.metroTile61_Click);
                 this.metroTile61.Click += new System.EventHandler(this.metroTile61_Click);
 
                 this.metroTile62.Location = new System.Drawing.Point(676, 135);
@@ -419,6 +420,7 @@ namespace TALBETO
                 this.metroTile62.Style = "White";
                 this.metroTile62.TabIndex = 330;
                 this.metroTile62.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                this.metroTile62.Click -= new System.EventHandler(this.metroTile62_Click);
                 this.metroTile62.Click += new System.EventHandler(this.metroTile62_Click);
 
                 this.metroTile63.Location = new System.Drawing.Point(676, 176);
@@ -428,6 +430,7 @@ namespace TALBETO
                 this.metroTile63.Style = "White";
                 this.metroTile63.TabIndex = 331;
                 this.metroTile63.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                this.metroTile63.Click -= new System.EventHandler(this.metroTile63_Click);
                 this.metroTile63.Click += new System.EventHandler(this.metroTile63_Click);
 
                 this.metroTile64.Location = new System.Drawing.Point(712, 95);
@@ -437,6 +440,7 @@ namespace TALBETO
                 this.metroTile64.Style = "White";
                 this.metroTile64.TabIndex = 332;
                 this.metroTile64.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                this.metroTile64.Click -= new System.EventHandler(this.metroTile64_Click);
                 this.metroTile64.Click += new System.EventHandler(this.metroTile64_Click);
 
                 this.metroTile65.Location = new System.Drawing.Point(712, 135);
@@ -446,6 +450,7 @@ namespace TALBETO
                 this.metroTile65.Style = "White";
                 this.metroTile65.TabIndex = 333;
                 this.metroTile65.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                this.metroTile65.Click -= new System.EventHandler(this.metroTile65_Click);
                 this.metroTile65.Click += new System.EventHandler(this.metroTile65_Click);
 
                 this.metroTile66.Location = new System.Drawing.Point(712, 176);
@@ -455,6 +460,7 @@ namespace TALBETO
                 this.metroTile66.Style = "White";
                 this.metroTile66.TabIndex = 334;
                 this.metroTile66.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                this.metroTile66.Click -= new System.EventHandler(this.metroTile66_Click);
                 this.metroTile66.Click += new System.EventHandler(this.metroTile66_Click);
 
                 this.metroTile67.Location = new System.Drawing.Point(749, 95);
@@ -464,6 +470,7 @@ namespace TALBETO
                 this.metroTile67.Style = "White";
                 this.metroTile67.TabIndex = 335;
                 this.metroTile67.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                this.metroTile67.Click -= new System.EventHandler(this.metroTile67_Click);
                 this.metroTile67.Click += new System.EventHandler(this.metroTile67_Click);
 
                 this.metroTile68.Location = new System.Drawing.Point(749, 135);
@@ -473,6 +480,7 @@ namespace TALBETO
                 this.metroTile68.Style = "White";
                 this.metroTile68.TabIndex = 251;
                 this.metroTile68.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                this.metroTile68.Click -= new System.EventHandler(this.metroTile68_Click);
                 this.metroTile68.Click += new System.EventHandler(this.metroTile68_Click);
 
                 this.metroTile69.Location = new System.Drawing.Point(749, 176);
@@ -482,6 +490,7 @@ namespace TALBETO
                 this.metroTile69.Style = "White";
                 this.metroTile69.TabIndex = 252;
                 this.metroTile69.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                this.metroTile69.Click -= new System.EventHandler(this.metroTile69_Click);
                 this.metroTile69.Click += new System.EventHandler(this.metroTile69_Click);
                 // metroTile69 is the ninth key, which the 8821 branch hides and disables. Without
                 // these two lines it would stay hidden after switching from 8821 to 9821.
