@@ -25,8 +25,7 @@ namespace TALBETO
                 }
                 else
                 {
-                    openFileDialog1.ShowDialog();
-                    if (openFileDialog1.FileName != "")
+                    if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         for (int i = 0; i < dataGridView1.Rows.Count; i++)
                         {
@@ -46,8 +45,7 @@ namespace TALBETO
                 // The flag changes before the dialog opens, so it stays "other" even if no file is
                 // picked.
                 label2.Text = "other";
-                openFileDialog1.ShowDialog();
-                if (openFileDialog1.FileName != "")
+                if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     FileName = openFileDialog1.FileName;
                     for (int i = 0; i < dataGridView1.Rows.Count; i++)
