@@ -361,6 +361,7 @@ namespace TALBETO
                 metroTile61.Style = "White";
                 metroTile61.TabIndex = 214;
                 metroTile61.TextAlign = ContentAlignment.MiddleCenter;
+                metroTile61.Click -= new EventHandler(metroTile61_Click);
                 metroTile61.Click += new EventHandler(metroTile61_Click);
                 metroTile62.Location = new Point(676, 135);
                 metroTile62.Margin = new Padding(3, 2, 3, 2);
@@ -369,6 +370,7 @@ namespace TALBETO
                 metroTile62.Style = "White";
                 metroTile62.TabIndex = 330;
                 metroTile62.TextAlign = ContentAlignment.MiddleCenter;
+                metroTile62.Click -= new EventHandler(metroTile62_Click);
                 metroTile62.Click += new EventHandler(metroTile62_Click);
                 metroTile63.Location = new Point(676, 176);
                 metroTile63.Margin = new Padding(3, 2, 3, 2);
@@ -377,6 +379,7 @@ namespace TALBETO
                 metroTile63.Style = "White";
                 metroTile63.TabIndex = 331;
                 metroTile63.TextAlign = ContentAlignment.MiddleCenter;
+                metroTile63.Click -= new EventHandler(metroTile63_Click);
                 metroTile63.Click += new EventHandler(metroTile63_Click);
                 metroTile64.Location = new Point(712, 95);
                 metroTile64.Margin = new Padding(3, 2, 3, 2);
@@ -385,6 +388,7 @@ namespace TALBETO
                 metroTile64.Style = "White";
                 metroTile64.TabIndex = 332;
                 metroTile64.TextAlign = ContentAlignment.MiddleCenter;
+                metroTile64.Click -= new EventHandler(metroTile64_Click);
                 metroTile64.Click += new EventHandler(metroTile64_Click);
                 metroTile65.Location = new Point(712, 135);
                 metroTile65.Margin = new Padding(3, 2, 3, 2);
@@ -393,6 +397,7 @@ namespace TALBETO
                 metroTile65.Style = "White";
                 metroTile65.TabIndex = 333;
                 metroTile65.TextAlign = ContentAlignment.MiddleCenter;
+                metroTile65.Click -= new EventHandler(metroTile65_Click);
                 metroTile65.Click += new EventHandler(metroTile65_Click);
                 metroTile66.Location = new Point(712, 176);
                 metroTile66.Margin = new Padding(3, 2, 3, 2);
@@ -401,6 +406,7 @@ namespace TALBETO
                 metroTile66.Style = "White";
                 metroTile66.TabIndex = 334;
                 metroTile66.TextAlign = ContentAlignment.MiddleCenter;
+                metroTile66.Click -= new EventHandler(metroTile66_Click);
                 metroTile66.Click += new EventHandler(metroTile66_Click);
                 metroTile67.Location = new Point(749, 95);
                 metroTile67.Margin = new Padding(3, 2, 3, 2);
@@ -409,6 +415,7 @@ namespace TALBETO
                 metroTile67.Style = "White";
                 metroTile67.TabIndex = 335;
                 metroTile67.TextAlign = ContentAlignment.MiddleCenter;
+                metroTile67.Click -= new EventHandler(metroTile67_Click);
                 metroTile67.Click += new EventHandler(metroTile67_Click);
                 metroTile68.Location = new Point(749, 135);
                 metroTile68.Margin = new Padding(3, 2, 3, 2);
@@ -417,6 +424,7 @@ namespace TALBETO
                 metroTile68.Style = "White";
                 metroTile68.TabIndex = 251;
                 metroTile68.TextAlign = ContentAlignment.MiddleCenter;
+                metroTile68.Click -= new EventHandler(metroTile68_Click);
                 metroTile68.Click += new EventHandler(metroTile68_Click);
                 metroTile69.Location = new Point(749, 176);
                 metroTile69.Margin = new Padding(3, 2, 3, 2);
@@ -425,6 +433,7 @@ namespace TALBETO
                 metroTile69.Style = "White";
                 metroTile69.TabIndex = 252;
                 metroTile69.TextAlign = ContentAlignment.MiddleCenter;
+                metroTile69.Click -= new EventHandler(metroTile69_Click);
                 metroTile69.Click += new EventHandler(metroTile69_Click);
                 // The 8821 branch hides and disables tile 69, so the ninth small key needs it
                 // turned back on here.
