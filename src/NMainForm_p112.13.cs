@@ -431,6 +431,7 @@ namespace TALBETO
                     if (metroTextBox1.Text.Length < 2)
                     {
                         dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
+                        TXTID.Text = "0";
                     }
                     else if (metroTextBox1.Text.Length == 2)
                     {
@@ -1018,8 +1019,7 @@ namespace TALBETO
                         string view_text_3 = RXTID2.Text;
 
                         // A count of "0" writes "FF"; any other count goes through transsixteen
-                        // and addzero. When the label is shorter than two characters, TXTID keeps
-                        // its earlier text, because only the other two branches set it.
+                        // and addzero. When the label is shorter than two characters, TXTID is "0".
                         dataGridView1.Rows[SelectTile].Cells[12].Value = TXTID.Text == "0" ? "FF" : addzero(transsixteen(Convert.ToInt32(TXTID.Text)).ToUpper());
                         dataGridView1.Rows[SelectTile].Cells[60].Value = RXTID.Text == "0" ? "FF" : addzero(transsixteen(Convert.ToInt32(RXTID.Text)).ToUpper());
                         dataGridView1.Rows[SelectTile].Cells[78].Value = RXTID2.Text == "0" ? "FF" : addzero(transsixteen(Convert.ToInt32(RXTID2.Text)).ToUpper());
@@ -1061,10 +1061,8 @@ namespace TALBETO
 
                     
 
-                    // The dialog result is not read, so loading depends only on FileName being
-                    // non-empty.
-                    openFileDialog1.ShowDialog();
-                    if (openFileDialog1.FileName != "")
+                    // Loading needs a confirmed dialog and a non-empty FileName.
+                    if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK && openFileDialog1.FileName != "")
                     {
 
                         // Row headers are numbered from 1, so row i shows i + 1.
@@ -1089,8 +1087,7 @@ namespace TALBETO
                 else
                 {
                     
-                    openFileDialog1.ShowDialog();
-                    if (openFileDialog1.FileName != "")
+                    if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK && openFileDialog1.FileName != "")
                     {
                         for (int i = 0; i < dataGridView1.Rows.Count; i++)
                         {
@@ -1115,12 +1112,10 @@ namespace TALBETO
                 // Set before the dialog opens, so later opens offer the save prompt even if this
                 // dialog is cancelled.
                 label2.Text = "other";
-                openFileDialog1.ShowDialog();
-                if (openFileDialog1.FileName != "")
+                if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK && openFileDialog1.FileName != "")
                 {
 
-                    // Only this branch copies the chosen path into FileName. The two branches
-                    // above leave it as it was, and that value is what the label below shows.
+                    // The chosen path is copied into FileName, which the label below shows.
                     FileName = openFileDialog1.FileName;
                     for (int i = 0; i < dataGridView1.Rows.Count; i++)
                     {
