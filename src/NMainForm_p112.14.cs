@@ -407,8 +407,9 @@ namespace TALBETO
                 //字串
                 if (metroTextBox1.Text.Length < 2)
                 {
-                    // A send string under two characters only sets column 13 to "FF". Columns 14
-                    // onward keep their old values.
+                    // A send string under two characters sets column 13 to "FF" and a count of 0.
+                    // Columns 14 onward keep their old values.
+                    TXTID.Text = "0";
                     dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
                 }
                 else if (metroTextBox1.Text.Length == 2)
@@ -975,8 +976,7 @@ namespace TALBETO
                             // below and ends the handler without saving. Column 12 is rewritten
                             // here from TXTID, so the "01" from the two-character branch is
                             // replaced by the count-derived value. For a send string shorter than
-                            // two characters TXTID is not updated above, so column 12 takes
-                            // whatever count TXTID already shows.
+                            // two characters TXTID is set to "0" above, so column 12 gets "FF".
                             dataGridView1.Rows[SelectTile].Cells[12].Value = TXTID.Text == "0" ? "FF" : addzero(transsixteen(Convert.ToInt32(TXTID.Text)).ToUpper());
                             dataGridView1.Rows[SelectTile].Cells[60].Value = RXTID.Text == "0" ? "FF" : addzero(transsixteen(Convert.ToInt32(RXTID.Text)).ToUpper());
                             dataGridView1.Rows[SelectTile].Cells[78].Value = RXTID2.Text == "0" ? "FF" : addzero(transsixteen(Convert.ToInt32(RXTID2.Text)).ToUpper());
