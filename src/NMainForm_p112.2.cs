@@ -334,12 +334,21 @@ namespace TALBETO
                 string svalue101 = metroTrackBar1.Value.ToString() == "0" ? "FF" : transsixteen(metroTrackBar1.Value).ToString();
                 // comboBox2 to comboBox5 must be empty or hold a decimal integer. Empty gives
                 // "FF". Otherwise Convert.ToInt32 parses the number and Convert.ToString(n, 16)
-                // renders it in lower-case hex, e.g. "12" becomes "c" before addzero. These lines
-                // sit outside any try, so an exception from Convert.ToInt32 leaves the handler.
-                string svalue102 = comboBox2.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox2.Text), 16));
-                string svalue103 = comboBox3.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox3.Text), 16));
-                string svalue104 = comboBox4.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox4.Text), 16));
-                string svalue105 = comboBox5.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox5.Text), 16));
+                // renders it in lower-case hex, e.g. "12" becomes "c" before addzero. An exception
+                // from Convert.ToInt32 shows the format message and ends the handler.
+                string svalue102, svalue103, svalue104, svalue105;
+                try
+                {
+                    svalue102 = comboBox2.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox2.Text), 16));
+                    svalue103 = comboBox3.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox3.Text), 16));
+                    svalue104 = comboBox4.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox4.Text), 16));
+                    svalue105 = comboBox5.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox5.Text), 16));
+                }
+                catch
+                {
+                    MessageBox.Show("輸入字串格式錯誤");
+                    return;
+                }
                 // Unlike the relay code, a comboBox1 text not listed here leaves "00" rather than
                 // "FF".
                 string svalue106 = "00";
@@ -378,10 +387,11 @@ namespace TALBETO
                 int baishu = stringid1.Length;
                 int leng = (metroTextBox1.Text.Length)/3;
                 string[] Aarry = {};
-                // With fewer than two characters, only column 13 is set to "FF". TXTID keeps
-                // whatever it held before, and that value later feeds columns 12 and 116.
+                // With fewer than two characters, column 13 is set to "FF". TXTID becomes "0",
+                // and that value later feeds columns 12 and 116.
                 if (metroTextBox1.Text.Length < 2)
                 {
+                    TXTID.Text = "0";
                     dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
                 }
                 else if (metroTextBox1.Text.Length == 2)
