@@ -242,7 +242,10 @@ namespace TALBETO
             {
 
                 dataGridView1.Rows.Clear();
-                ReadFile(openFileDialog1.FileName, "1");
+                if (!ReadFile(openFileDialog1.FileName, "1"))
+                {
+                    return;
+                }
                 string s = openFileDialog1.FileName;
                 string ext = Path.GetExtension(s);
 
@@ -359,7 +362,7 @@ namespace TALBETO
 
         private bool ReadDADFile(string filename, string defvalue)
         {
-            // Any exception is swallowed and the method still returns true, and the fields keep
+            // Any exception is swallowed and the method returns false, and the fields keep
             // whatever was read before the failure.
             try
             {
@@ -414,7 +417,7 @@ namespace TALBETO
             catch (Exception)
             {
             }
-            return true;
+            return false;
         }
 
         private string ReadDataGrid (int row1, int cell1)
