@@ -415,6 +415,7 @@ namespace TALBETO
                             // and the count is set to 1.
                             if (metroTextBox1.Text.Length < 2)
                             {
+                                TXTID.Text = "0";
                                 dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
                             }
                             else if (metroTextBox1.Text.Length == 2)
