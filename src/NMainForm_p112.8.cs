@@ -20,15 +20,16 @@ namespace TALBETO
             {
                 for (int i = 0; i < chArray.Length; i++)
                 {
-                    text = chArray[chArray.Length - 1].ToString();
-                    // Only the last character is tested against letters. If it is not found, an
-                    // error shows and the other two fields are locked. Otherwise the message is
-                    // cleared and both fields are unlocked.
+                    text = chArray[i].ToString();
+                    // Each character is tested against letters. At the first one not found, an
+                    // error shows, the other two fields are locked and the check stops. Otherwise
+                    // the message is cleared and both fields are unlocked.
                     if (text.IndexOfAny(this.letters) < 0)
                     {
                         this.newlblone.Text = "RX輸入錯誤字元";
                         this.metroTextBox1.Enabled = false;
                         this.metroTextBox8.Enabled = false;
+                        break;
                     }
                     else
                     {
@@ -172,8 +173,8 @@ namespace TALBETO
                 catch
                 {
                     // Any exception from splitting or indexing lands here. The other two receive
-                    // fields are locked and stay locked until a later call finds a valid last
-                    // character.
+                    // fields are locked and stay locked until a later call finds only valid
+                    // characters.
                     this.newlblone.Text = "輸入字串格式錯誤";
                     this.metroTextBox1.Enabled = false;
                     this.metroTextBox8.Enabled = false;
@@ -200,12 +201,13 @@ namespace TALBETO
             {
                 for (int i = 0; i < chArray.Length; i++)
                 {
-                    text = chArray[chArray.Length - 1].ToString();
+                    text = chArray[i].ToString();
                     if (text.IndexOfAny(this.letters) < 0)
                     {
                         this.newlblone.Text = "RX2輸入錯誤字元";
                         this.metroTextBox7.Enabled = false;
                         this.metroTextBox1.Enabled = false;
+                        break;
                     }
                     else
                     {
