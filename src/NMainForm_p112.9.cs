@@ -29,6 +29,7 @@ namespace TALBETO
             // below.
             SelectTile = defaultmetro;
             label1.Text = "";
+            lblT1status.Text = "";
             // A value of 0 means no button is selected. The method stops here before any grid cell
             // is touched.
             if (defaultmetro == 0)
@@ -496,11 +497,20 @@ namespace TALBETO
             string text9 = (metroTrackBar1.Value.ToString() == "0") ? "FF" : transsixteen(metroTrackBar1.Value).ToString();
             // These combos take decimal text that is turned into lowercase hex, for example "12"
             // becomes "c", and is upper-cased when stored. Empty text gives FF. Text that is not
-            // numeric throws FormatException here, outside any try.
-            string text10 = (comboBox2.Text == "") ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox2.Text), 16));
-            string text11 = (comboBox3.Text == "") ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox3.Text), 16));
-            string text12 = (comboBox4.Text == "") ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox4.Text), 16));
-            string text13 = (comboBox5.Text == "") ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox5.Text), 16));
+            // numeric shows a message and ends the save here.
+            string text10, text11, text12, text13;
+            try
+            {
+                text10 = (comboBox2.Text == "") ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox2.Text), 16));
+                text11 = (comboBox3.Text == "") ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox3.Text), 16));
+                text12 = (comboBox4.Text == "") ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox4.Text), 16));
+                text13 = (comboBox5.Text == "") ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox5.Text), 16));
+            }
+            catch (FormatException)
+            {
+                System.Windows.Forms.MessageBox.Show("輸入字串格式錯誤");
+                return;
+            }
             // Any timing text not listed, including empty text, leaves the default 00.
             string text14 = "00";
             switch (comboBox1.Text)
@@ -535,11 +545,11 @@ namespace TALBETO
             dataGridView1.Rows[SelectTile].Cells[99].Value = text10.ToUpper();
             int length = text.Length;
             int length2 = metroTextBox1.Text.Length;
-            // With fewer than two characters, only column 13 is reset. TXTID keeps its current
-            // text, and column 12 is rebuilt from it further down. Columns 14 to 59 keep their
-            // previous values.
+            // With fewer than two characters, only column 13 is reset. TXTID is set to 0, so
+            // column 12 is rebuilt as FF further down. Columns 14 to 59 keep their previous values.
             if (metroTextBox1.Text.Length < 2)
             {
+                TXTID.Text = "0";
                 dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
             }
             else if (metroTextBox1.Text.Length == 2)
@@ -816,9 +826,8 @@ namespace TALBETO
                     // tile is handed to returnTileTX.
                     System.Windows.Forms.MessageBox.Show("輸入字串格式錯誤");
                     returnTileTX(defaultmetro);
-                    // lblT1status keeps the tile number after this return. On the next call the
-                    // receive-code and save block is skipped, and the status is only cleared at
-                    // the end.
+                    // lblT1status keeps the tile number after this return until the next call
+                    // clears it at the start.
                     lblT1status.Visible = true;
                     lblT1status.Text = defaultmetro.ToString();
                     return;
@@ -1154,10 +1163,9 @@ namespace TALBETO
                     {
                         dataGridView1.Rows[SelectTile].Cells[121].Value = "0";
                     }
-                    // Every pass of this loop writes the same value. It only matters that the
-                    // second receive code has at least one token, because with none, column 115 is
-                    // not written at all.
-                    for (int n = 0; n < num3; n++)
+                    // Every pass of this loop writes the same value. The loop runs at least once,
+                    // so column 115 is written even when the second receive code is empty.
+                    for (int n = 0; n < Math.Max(num3, 1); n++)
                     {
                         if (metroComboBox1.SelectedIndex == 0)
                         {
