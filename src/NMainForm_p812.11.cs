@@ -467,6 +467,7 @@ namespace TALBETO
                 this.metroTile61.Style = "White";
                 this.metroTile61.TabIndex = 214;
                 this.metroTile61.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                this.metroTile61.Click -= new System.EventHandler(this.metroTile61_Click);
                 this.metroTile61.Click += new System.EventHandler(this.metroTile61_Click);
                 // 
                 // metroTile62
@@ -478,6 +479,7 @@ namespace TALBETO
                 this.metroTile62.Style = "White";
                 this.metroTile62.TabIndex = 330;
                 this.metroTile62.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                this.metroTile62.Click -= new System.EventHandler(this.metroTile62_Click);
                 this.metroTile62.Click += new System.EventHandler(this.metroTile62_Click);
                 // 
                 // metroTile63
@@ -489,6 +491,7 @@ namespace TALBETO
                 this.metroTile63.Style = "White";
                 this.metroTile63.TabIndex = 331;
                 this.metroTile63.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                this.metroTile63.Click -= new System.EventHandler(this.metroTile63_Click);
                 this.metroTile63.Click += new System.EventHandler(this.metroTile63_Click);
                 // 
                 // metroTile64
@@ -500,6 +503,7 @@ namespace TALBETO
                 this.metroTile64.Style = "White";
                 this.metroTile64.TabIndex = 332;
                 this.metroTile64.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                this.metroTile64.Click -= new System.EventHandler(this.metroTile64_Click);
                 this.metroTile64.Click += new System.EventHandler(this.metroTile64_Click);
                 // 
                 // metroTile65
@@ -511,6 +515,7 @@ namespace TALBETO
                 this.metroTile65.Style = "White";
                 this.metroTile65.TabIndex = 333;
                 this.metroTile65.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                this.metroTile65.Click -= new System.EventHandler(this.metroTile65_Click);
                 this.metroTile65.Click += new System.EventHandler(this.metroTile65_Click);
                 // 
                 // metroTile66
@@ -522,6 +527,7 @@ namespace TALBETO
                 this.metroTile66.Style = "White";
                 this.metroTile66.TabIndex = 334;
                 this.metroTile66.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                this.metroTile66.Click -= new System.EventHandler(this.metroTile66_Click);
                 this.metroTile66.Click += new System.EventHandler(this.metroTile66_Click);
                 // 
                 // metroTile67
@@ -533,6 +539,7 @@ namespace TALBETO
                 this.metroTile67.Style = "White";
                 this.metroTile67.TabIndex = 335;
                 this.metroTile67.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                this.metroTile67.Click -= new System.EventHandler(this.metroTile67_Click);
                 this.metroTile67.Click += new System.EventHandler(this.metroTile67_Click);
                 // 
                 // metroTile68
@@ -544,6 +551,7 @@ namespace TALBETO
                 this.metroTile68.Style = "White";
                 this.metroTile68.TabIndex = 251;
                 this.metroTile68.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                this.metroTile68.Click -= new System.EventHandler(this.metroTile68_Click);
                 this.metroTile68.Click += new System.EventHandler(this.metroTile68_Click);
                 // 
                 // metroTile69
@@ -555,6 +563,7 @@ namespace TALBETO
                 this.metroTile69.Style = "White";
                 this.metroTile69.TabIndex = 252;
                 this.metroTile69.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                this.metroTile69.Click -= new System.EventHandler(this.metroTile69_Click);
                 this.metroTile69.Click += new System.EventHandler(this.metroTile69_Click);
                 // The 8821 branch both hid and disabled tile 69, so both properties have to be
                 // restored for it to act as the ninth key.
