@@ -1042,15 +1042,12 @@ namespace TALBETO
                         WriteFile(saveFileDialog1.FileName).ToString().ToUpper();
                     }
 
-                    // The status text and the grid clearing below run whether or not the save
-                    // dialog was confirmed.
+                    // The status text below is set whether or not the save dialog was confirmed.
                     label1.Text = "存檔完成";
                     int sdfc = dataGridView3.Rows.Count;
-                    // The grid is cleared before the open dialog is shown, so the rows in memory
-                    // are gone even if no new file is chosen.
-                    dataGridView1.Rows.Clear();
-                    openFileDialog1.ShowDialog();
-                    if (openFileDialog1.FileName != "")
+                    // The grid is reloaded (openFileDialog1_FileOk) only when a file is chosen in
+                    // the open dialog, so the rows in memory stay when the dialog is cancelled.
+                    if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         // Row headers are 1-based while row indexes are 0-based, so row 0 shows
                         // "1".
