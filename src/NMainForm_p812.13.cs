@@ -370,13 +370,22 @@ namespace TALBETO
                 // A filled box must hold a decimal integer; it is parsed and rewritten in base 16.
                 // For example "26" becomes "1a", then addzero is applied, and the result is
                 // upper-cased when written below. An empty box stores "FF".
-                string Id = (comboBox2.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox2.Text), 16)));
+                string Id, Sub_id_1, Sub_id_2, Page_no;
+                try
+                {
+                    Id = (comboBox2.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox2.Text), 16)));
 
-                string Sub_id_1 = (comboBox3.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox3.Text), 16)));
+                    Sub_id_1 = (comboBox3.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox3.Text), 16)));
 
-                string Sub_id_2 = (comboBox4.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox4.Text), 16)));
+                    Sub_id_2 = (comboBox4.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox4.Text), 16)));
 
-                string Page_no = (comboBox5.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox5.Text), 16)));
+                    Page_no = (comboBox5.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox5.Text), 16)));
+                }
+                catch
+                {
+                    MessageBox.Show("輸入字串格式錯誤");
+                    return;
+                }
 
                 //英汉字動作
                 string modaction = "00";
@@ -1349,10 +1358,9 @@ namespace TALBETO
                 saveFileDialog1.FileName = FileName;
                 if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
                 {
-                    var msg = WriteFile(saveFileDialog1.FileName).ToString().ToUpper();
+                    if (WriteFile(saveFileDialog1.FileName))
+                        label1.Text = "存檔完成";
                 }
-
-                label1.Text = "存檔完成";
 
                 lblname.Text = FileName;
 
