@@ -29,6 +29,9 @@ namespace TALBETO
                     // SelectTile is both the tile number and the grid row index. Zero means no
                     // tile is selected, so this returns before anything is written.
                     this.label1.Text = ""; if (SelectTile == 0) { label1.Text = "請選取按鈕後再儲存"; return; }
+                    int colourValue;
+                    if ((comboBox2.Text != "" && !int.TryParse(comboBox2.Text, out colourValue)) || (comboBox3.Text != "" && !int.TryParse(comboBox3.Text, out colourValue)) || (comboBox4.Text != "" && !int.TryParse(comboBox4.Text, out colourValue)) || (comboBox5.Text != "" && !int.TryParse(comboBox5.Text, out colourValue)))
+                    { MessageBox.Show("輸入字串格式錯誤"); return; }
                     switch(SelectTile)
                     {
                         // Only tiles 1 to 42 and 61 to 69 have a case. Any other SelectTile leaves
@@ -199,8 +202,8 @@ namespace TALBETO
                     string pFontColor;
                     // The colour boxes take decimal text and are stored as hex; empty text means
                     // "FF". For example, "200" becomes Convert.ToString(200, 16) = "c8", which is
-                    // upper-cased to "C8" when stored. Non-numeric text makes Convert.ToInt32
-                    // throw a FormatException, and this line is outside any try.
+                    // upper-cased to "C8" when stored. Non-numeric text is rejected before the
+                    // tile caption or any row is changed.
                     pFontColor = comboBox2.Text==""?"FF":addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox2.Text), 16));
 
                     string pbgColor;
