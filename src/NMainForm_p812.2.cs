@@ -457,13 +457,22 @@ namespace TALBETO
                
                     // Each axis or power field must be empty, which gives "FF", or a decimal
                     // integer. The value is converted to lowercase hex, for example "200" becomes
-                    // "c8", and is uppercased only when written. These conversions sit outside any
-                    // try, so a non-numeric entry throws out of the handler after the serial,
-                    // relay and press-mode cells are already set.
-                    xscoll = (comboBox2.Text == "") ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox2.Text), 16));
-                    yscoll = (comboBox3.Text == "") ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox3.Text), 16));
-                    zscoll = (comboBox4.Text == "") ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox4.Text), 16));
-                    string power = (comboBox5.Text == "") ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox5.Text), 16));
+                    // "c8", and is uppercased only when written. A non-numeric entry shows the
+                    // format-error message and ends the handler after the serial, relay and
+                    // press-mode cells are already set.
+                    string power = "FF";
+                    try
+                    {
+                        xscoll = (comboBox2.Text == "") ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox2.Text), 16));
+                        yscoll = (comboBox3.Text == "") ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox3.Text), 16));
+                        zscoll = (comboBox4.Text == "") ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox4.Text), 16));
+                        power = (comboBox5.Text == "") ? "FF" : addzero(System.Convert.ToString(System.Convert.ToInt32(comboBox5.Text), 16));
+                    }
+                    catch
+                    {
+                        MessageBox.Show("輸入字串格式錯誤");
+                        return;
+                    }
 
 
                 string fool = "00";
@@ -520,8 +529,9 @@ namespace TALBETO
                 if (metroTextBox1.Text.Length < 2)
                 { 
                     // With fewer than two characters, only the first TX cell is set to "FF". TXTID
-                    // keeps whatever it held before, and cell 12 is later derived from that value.
+                    // is set to "0", so cell 12 is later stored as "FF".
                     // Bytes in cells 14-59 from an earlier save are left as they were.
+                    TXTID.Text = "0";
                     dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
                 }
                 else if (metroTextBox1.Text.Length == 2)
