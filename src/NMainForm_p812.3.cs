@@ -227,7 +227,8 @@ namespace TALBETO
                 
                 dataGridView1.Rows.Clear();
                
-                ReadFile(openFileDialog1.FileName, "1");
+                if (!ReadFile(openFileDialog1.FileName, "1") ||
+                    dataGridView1.Rows.Count - (dataGridView1.AllowUserToAddRows ? 1 : 0) < 43) return;
                 string path = openFileDialog1.FileName;
                 string ext = Path.GetExtension(path);
                 metroTile1.Text = strparser(1);
