@@ -435,11 +435,20 @@ namespace TALBETO
                         // "a" and "255" becomes "ff". Upper-casing happens only when the value is
                         // stored. Values above 255 give three or more digits ("300" gives "12c"),
                         // and a negative value gives eight ("-1" gives "ffffffff"). Non-numeric
-                        // text throws a FormatException outside any try block.
-                        string keylightR = comboBox2.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox2.Text), 16));
-                        string keylightG = comboBox3.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox3.Text), 16));
-                        string keylightB = comboBox4.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox4.Text), 16));
-                        string keylightI = comboBox5.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox5.Text), 16));
+                        // text shows the format message and ends the save.
+                        string keylightR, keylightG, keylightB, keylightI;
+                        try
+                        {
+                            keylightR = comboBox2.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox2.Text), 16));
+                            keylightG = comboBox3.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox3.Text), 16));
+                            keylightB = comboBox4.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox4.Text), 16));
+                            keylightI = comboBox5.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox5.Text), 16));
+                        }
+                        catch
+                        {
+                            MessageBox.Show("輸入字串格式錯誤");
+                            return;
+                        }
                         // "00" remains when the buzzer text matches none of the four choices.
                         // "None" maps to "FF", not "00".
                         string buzr = "00";
@@ -485,10 +494,11 @@ namespace TALBETO
                         int strlen = metroTextBox1.Text.Length;
                         string[] dateArry1 = new string[] { };
                         // A send code shorter than two characters stores "FF" in column 13. This
-                        // branch neither sets column 12 nor changes TXTID, and near the end column
-                        // 12 is recomputed from whatever TXTID already holds.
+                        // branch sets TXTID to "0", so near the end column 12 is recomputed as
+                        // "FF".
                         if (metroTextBox1.Text.Length < 2)
                         {
+                            TXTID.Text = "0";
                             dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
                         }
                         else if (metroTextBox1.Text.Length == 2)
