@@ -764,6 +764,9 @@ namespace TALBETO
                 ManualBrightCtrl ManualBrightCtrl = new ManualBrightCtrl(this);
                 Delaytime Delaytime = new Delaytime(this);
                 Scene_8 Scene8 = new Scene_8(this);
+                // Models 1 and 2 list the actions in another order, so map them onto the model 0 indices.
+                if ((comboModel.SelectedIndex == 1 || comboModel.SelectedIndex == 2) && no > 0 && no < 14)
+                    no = new int[] { 0, 6, 7, 10, 8, 11, 12, 13, 14, 15, 16, 4, 2, 3 }[no];
                 switch (no)
                 {
                     case 1:
