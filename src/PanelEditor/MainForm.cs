@@ -22,7 +22,7 @@ namespace TALBETO {
         void metroTile45_Click(object sender, EventArgs e) {
             string uninstallKey = @"Software\Microsoft\Windows\CurrentVersion\Uninstall";
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(uninstallKey)) {
-                foreach (string subkeyName in key.GetSubKeyNames()) {
+                foreach (string subkeyName in key != null ? key.GetSubKeyNames() : new string[0]) {
                     using (RegistryKey subkey = key.OpenSubKey(subkeyName)) {
                         if (subkey.GetValue("DisplayName") != null) {
                             listBox1.Items.Add(subkey.GetValue("DisplayName"));
