@@ -553,10 +553,11 @@
                   dataGridView1.Rows[SelectTile].Cells[99].Value = white.ToUpper();
                   int length = textid.Length;
                   int length2 = metroTextBox1.Text.Length;
-                  // A transmit string shorter than 2 characters sets cell 13 to FF. TXTID keeps
-                  // its previous value here, and that value later becomes cells 12 and 116.
+                  // A transmit string shorter than 2 characters sets cell 13 to FF. TXTID is set
+                  // to 0 here, and that value later becomes cells 12 and 116.
                   if (metroTextBox1.Text.Length < 2)
                   {
+                      TXTID.Text = "0";
                       dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
                   }
                   else if (metroTextBox1.Text.Length == 2)
@@ -839,8 +840,8 @@
                       }
                   }
                   // Runs only while lblT1status is empty. A number left there by an earlier parse
-                  // failure skips this whole block once, because the flag is cleared at the end of
-                  // the method.
+                  // failure is cleared here, since the transmit string has parsed in this call.
+                  lblT1status.Text = "";
                   if (lblT1status.Text == "")
                   {
 
