@@ -331,6 +331,7 @@ namespace TALBETO
 				int charCount2 = metroTextBox1.Text.Length;
 				string[] array = new string[0];
 				if (metroTextBox1.Text.Length < 2) {
+					TXTID.Text = "0";
 					dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
 				} else if (metroTextBox1.Text.Length == 2) {
 					TXTID.Text = "1";
