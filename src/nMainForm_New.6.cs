@@ -27,9 +27,9 @@ namespace TALBETO
       {
         for (int index = 0; index < chArray1.Length; ++index)
         {
-          // Every pass reads the final character, so only the character typed last decides the
-          // status and the enabled state.
-          text1 = chArray1[chArray1.Length - 1].ToString();
+          // Each pass reads the next character, and the first one that fails decides the status
+          // and the enabled state.
+          text1 = chArray1[index].ToString();
           // A character found in this.letters counts as valid. Anything else shows the TX
           // bad-character message and locks the RX boxes.
           if (text1.IndexOfAny(this.letters) >= 0)
@@ -43,6 +43,7 @@ namespace TALBETO
             ((Control) this.newlblone).Text = "TX輸入錯誤字元";
             ((Control) this.metroTextBox7).Enabled = false;
             ((Control) this.metroTextBox8).Enabled = false;
+            break;
           }
         }
       }
@@ -498,8 +499,8 @@ namespace TALBETO
           }
           else
             ((Control) this.newlblone).Text = "超過byte限制";
-          ((Control) this.metroTextBox7).Enabled = true;
-          ((Control) this.metroTextBox8).Enabled = true;
+          ((Control) this.metroTextBox7).Enabled = ((Control) this.newlblone).Text == "";
+          ((Control) this.metroTextBox8).Enabled = ((Control) this.newlblone).Text == "";
         }
         catch
         {
@@ -529,9 +530,9 @@ namespace TALBETO
       {
         for (int index = 0; index < chArray1.Length; ++index)
         {
-          // Every pass reads the final character, so only the character typed last decides the
+          // Each pass reads the next character, and the first one that fails decides the
           // status here too.
-          text1 = chArray1[chArray1.Length - 1].ToString();
+          text1 = chArray1[index].ToString();
           // A character found in this.letters counts as valid. Anything else shows the RX
           // bad-character message and locks the TX and RX2 boxes.
           if (text1.IndexOfAny(this.letters) >= 0)
@@ -545,6 +546,7 @@ namespace TALBETO
             ((Control) this.newlblone).Text = "RX輸入錯誤字元";
             ((Control) this.metroTextBox1).Enabled = false;
             ((Control) this.metroTextBox8).Enabled = false;
+            break;
           }
         }
       }
