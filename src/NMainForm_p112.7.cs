@@ -463,6 +463,9 @@ namespace TALBETO
         {
             label1.Text = "";
             int key = comboBox_Action.SelectedIndex;
+            // Models 1 and 2 list the actions in another order, so map them onto the model 0 indices.
+            if ((comboModel.SelectedIndex == 1 || comboModel.SelectedIndex == 2) && key > 0 && key < 14)
+                key = new int[] { 0, 6, 7, 10, 8, 11, 12, 13, 14, 15, 16, 4, 2, 3 }[key];
             // Index 0 is the "Function" placeholder. -1, when nothing is picked, passes this test
             // but matches no case, so no window opens.
             if (key != 0)
@@ -486,8 +489,7 @@ namespace TALBETO
                 // model 0. Items 1, 5 and 9 are its heading rows and open nothing. Items 2 to 4
                 // are the DO-5685 group, 6 to 8 the EZ-5645S group and 10 to 16 the EZ-L824F
                 // group. Adding, removing or moving an item there shifts every later case. The
-                // lists for models 1 and 2 are ordered differently but reach this same switch by
-                // index.
+                // lists for models 1 and 2 are ordered differently and are mapped to it above.
                 switch (key)
                 {
                     case 1:
