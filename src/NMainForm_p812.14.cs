@@ -31,6 +31,7 @@ namespace TALBETO {
             string reg_name = "Software\\Microsoft\\Windows\\CurrentVersion\\Uninstall";
             using (RegistryKey reg_key = Registry.CurrentUser.OpenSubKey(reg_name))
             {
+                if (reg_key != null)
                 foreach (string subItemName in reg_key.GetSubKeyNames())
                 {
                     using (RegistryKey subItem = reg_key.OpenSubKey(subItemName))
