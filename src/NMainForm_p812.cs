@@ -59,12 +59,14 @@ namespace TALBETO
 
             InitializeGrid();
             ClearFile();
+            bool templateCopied = true;
             if (File.Exists("Template_1.DAT"))
             {
                 try { File.Delete("Template_1.DAT"); }
-                catch (IOException) { return; }
+                catch (IOException ex) { templateCopied = false; MessageBox.Show(ex.Message); }
             }
-            File.Copy("Template.DAT", "Template_1.DAT", true);
+            if (templateCopied)
+                File.Copy("Template.DAT", "Template_1.DAT", true);
             ReadFile("Template_1.DAT", "0");
             for (int i = 0; i < dataGridView1.Rows.Count; i++)
             {
