@@ -101,7 +101,10 @@ namespace TALBETO
             if (openFileDialog1.FileName != "")
             {
                 dataGridView1.Rows.Clear();
-                ReadFile(openFileDialog1.FileName, "1");
+                if (!ReadFile(openFileDialog1.FileName, "1") || dataGridView1.Rows.Count < 43)
+                {
+                    return;
+                }
                 string tempstring = openFileDialog1.FileName;
                 string extension = System.IO.Path.GetExtension(tempstring);
                 // Tiles 1 to 42 take grid rows 1 to 42, so row 0 never appears on a tile. The file

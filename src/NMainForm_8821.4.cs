@@ -52,7 +52,10 @@ namespace TALBETO
             if (openFileDialog1.FileName != "")
             {
                 dataGridView1.Rows.Clear();
-                ReadFile(openFileDialog1.FileName, "1");
+                if (!ReadFile(openFileDialog1.FileName, "1") || dataGridView1.Rows.Count < 43)
+                {
+                    return;
+                }
                 string a = openFileDialog1.FileName;
                 string ext = Path.GetExtension(a);
 
