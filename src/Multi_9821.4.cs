@@ -279,8 +279,7 @@ namespace TALBETO
                 }
                 else
                 {
-                    openFileDialog1.ShowDialog();
-                    if (openFileDialog1.FileName != "")
+                    if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         for (int z = 0; z < dataGridView1.Rows.Count; z++)
                         {
@@ -298,8 +297,7 @@ namespace TALBETO
             else
             {
                 label2.Text = "other";
-                openFileDialog1.ShowDialog();
-                if (openFileDialog1.FileName != "")
+                if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     FileName = openFileDialog1.FileName;
                     for (int z = 0; z < dataGridView1.Rows.Count; z++)

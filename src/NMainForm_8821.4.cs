@@ -249,12 +249,9 @@ namespace TALBETO
                 }
                 else
                 {
-                    // The dialog result is not checked, because loading happens in
-                    // openFileDialog1_FileOk. This code only renumbers headers and shows row 1.
-                    // FileName keeps the last chosen file after Cancel, so this branch runs then
-                    // as well.
-                    openFileDialog1.ShowDialog();
-                    if (openFileDialog1.FileName != "")
+                    // Loading happens in openFileDialog1_FileOk. This code only renumbers headers
+                    // and shows row 1, and not after Cancel.
+                    if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         for (int i = 0; i < dataGridView1.Rows.Count; i++)
                         {
@@ -273,8 +270,7 @@ namespace TALBETO
             else
             {
                 label2.Text = "other";
-                openFileDialog1.ShowDialog();
-                if (openFileDialog1.FileName != "")
+                if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     for (int i = 0; i < dataGridView1.Rows.Count; i++)
                     {

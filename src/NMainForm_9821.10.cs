@@ -27,8 +27,7 @@ namespace TALBETO
                 }
                 else
                 {
-                    openFileDialog1.ShowDialog();
-                    if (openFileDialog1.FileName != "")
+                    if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         // Row headers count from one: index 0 shows "1", index 9 shows "10".
                         for (int i = 0; i < dataGridView1.Rows.Count; i++)
@@ -46,8 +45,7 @@ namespace TALBETO
             {
                 // The marker is set before the dialog, so it stays set even if nothing is chosen.
                 label2.Text = "other";
-                openFileDialog1.ShowDialog();
-                if (openFileDialog1.FileName != "")
+                if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     FileName = openFileDialog1.FileName;
                     for (int i = 0; i < dataGridView1.Rows.Count; i++)

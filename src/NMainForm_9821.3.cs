@@ -434,8 +434,7 @@ namespace TALBETO
                 }
                 else //載入欄位
                 {
-                    openFileDialog1.ShowDialog();
-                    if (openFileDialog1.FileName != "")
+                    if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         for (int i = 0; i < dataGridView1.Rows.Count; i++)
                         {
@@ -453,8 +452,7 @@ namespace TALBETO
             else
             {
                 label2.Text = "other";
-                openFileDialog1.ShowDialog();
-                if (openFileDialog1.FileName != "")
+                if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     FileName = openFileDialog1.FileName;
                     for (int i = 0; i < dataGridView1.Rows.Count; i++)

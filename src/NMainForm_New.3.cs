@@ -423,8 +423,7 @@ namespace TALBETO
                 }
                 else
                 {
-                    openFileDialog1.ShowDialog();
-                    if (openFileDialog1.FileName != "")
+                    if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                        
 
@@ -443,8 +442,7 @@ namespace TALBETO
             }
             else {
                 label2.Text = "other";
-                openFileDialog1.ShowDialog();
-                if (openFileDialog1.FileName != "")
+                if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
 
                     FileName = openFileDialog1.FileName;

@@ -698,8 +698,7 @@ namespace TALBETO
                                 // After saving, an open dialog is shown, but this handler only
                                 // renumbers the row headers once it closes. Any loading has to
                                 // happen elsewhere.
-                                openFileDialog1.ShowDialog();
-                                if (openFileDialog1.FileName != "")
+                                if (openFileDialog1.ShowDialog() == DialogResult.OK)
                                 {
                                     // Headers count from 1, so row 0 shows "1" and row 63 shows
                                     // "64", one more than the index that SelectTile uses.
@@ -717,8 +716,7 @@ namespace TALBETO
                 }
                 else
                 {
-                    openFileDialog1.ShowDialog();
-                    if (openFileDialog1.FileName != "")
+                    if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         for (int i = 0; i < dataGridView1.Rows.Count; i++)//做行標 header  
                         {
@@ -732,8 +730,7 @@ namespace TALBETO
             else
             {
                 label2.Text = "other";
-                openFileDialog1.ShowDialog();
-                if (openFileDialog1.FileName != "")
+                if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     this.FileName = openFileDialog1.FileName;
                     for (int i = 0; i < dataGridView1.Rows.Count; i++)//做行標 header  

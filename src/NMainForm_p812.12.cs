@@ -1081,8 +1081,7 @@ namespace TALBETO
                         dataGridView1.Rows.Clear();
                     }
 
-                    openFileDialog1.ShowDialog();
-                    if (openFileDialog1.FileName != "")
+                    if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         for (int i = 0; i < dataGridView1.Rows.Count; i++)
                         {
@@ -1099,8 +1098,7 @@ namespace TALBETO
             else
             {
                 label2.Text = "other";
-                openFileDialog1.ShowDialog();
-                if (openFileDialog1.FileName != "")
+                if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     // FileName is assigned only in this branch. The save-then-open paths above do
                     // not change it.

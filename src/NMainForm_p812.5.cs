@@ -1184,11 +1184,9 @@ namespace TALBETO
                                 // The completion text is set whether or not the save dialog was
                                 // confirmed.
                                 label1.Text = "存檔完成";
-                                // An open dialog follows every save that reaches this point. The
-                                // dialog result is not checked; only the FileName test decides
-                                // whether row headers are renumbered.
-                                openFileDialog1.ShowDialog();
-                                if (openFileDialog1.FileName != "")
+                                // An open dialog follows every save that reaches this point. Row
+                                // headers are renumbered only when a file is chosen.
+                                if (openFileDialog1.ShowDialog() == DialogResult.OK)
                                 {
                                     // Row headers are numbered from 1, so row 0 shows "1" and the
                                     // row of button n shows n+1.
@@ -1206,8 +1204,7 @@ namespace TALBETO
                 else
                 {
                     // This is the same 1-based header renumbering as after a save.
-                    openFileDialog1.ShowDialog();
-                    if (openFileDialog1.FileName != "")
+                    if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         for (var i = 0; i < dataGridView1.Rows.Count; i++)
                         {
@@ -1223,9 +1220,7 @@ namespace TALBETO
                 // Only this branch stores the chosen path in FileName, which the save dialog above
                 // uses as its starting name.
                 label2.Text = "other";
-                openFileDialog1.ShowDialog();
-
-                if (openFileDialog1.FileName != "")
+                if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     FileName = openFileDialog1.FileName;
 
