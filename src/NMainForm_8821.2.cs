@@ -620,13 +620,13 @@ namespace TALBETO
 
                     #region save file & showmessage
                 saveFileDialog1.FileName = FileName;
-                    // WriteFile runs only when the dialog is confirmed. The completion text is
-                    // shown either way.
+                    // WriteFile runs only when the dialog is confirmed, and the completion text
+                    // only when it wrote the file.
                     if (saveFileDialog1.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                     {
-                        WriteFile(saveFileDialog1.FileName).ToString().ToUpper();
+                        if (WriteFile(saveFileDialog1.FileName))
+                            label1.Text = "存檔完成";
                     }
-                    label1.Text = "存檔完成";
                     #endregion
                 #endregion
             }

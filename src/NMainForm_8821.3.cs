@@ -998,15 +998,16 @@ namespace TALBETO
                         {
                             if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
                             {
-                                WriteFile(saveFileDialog1.FileName).ToString().ToUpper();                              
+                                if (WriteFile(saveFileDialog1.FileName))
+                                    label1.Text = "存檔完成";
                             }
                         }
                         else
                         {
                             saveFileDialog1.FileName = FileName;
-                            WriteFile(saveFileDialog1.FileName).ToString().ToUpper();                            
+                            if (WriteFile(saveFileDialog1.FileName))
+                                label1.Text = "存檔完成";
                         }
-                        label1.Text = "存檔完成";
                     }
                       
 

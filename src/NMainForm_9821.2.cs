@@ -965,10 +965,10 @@ namespace TALBETO
                         // written to the file only when the user confirms.
                         if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
                         {
-                            WriteFile(saveFileDialog1.FileName).ToString().ToUpper();
+                            if (WriteFile(saveFileDialog1.FileName))
+                                label1.Text = "存檔完成";
                         }
 
-                        label1.Text = "存檔完成";
                     }
                 }
 

@@ -1050,14 +1050,13 @@ namespace TALBETO
                     // The save dialog starts at the current FileName.
                     saveFileDialog1.FileName = FileName;
                     // The file is written only when the dialog is confirmed. A cancel still
-                    // reaches the completion message and the open dialog.
+                    // reaches the open dialog.
                     if (saveFileDialog1.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                     {
-                        string txt5 = WriteFile(saveFileDialog1.FileName).ToString().ToUpper();
+                        if (WriteFile(saveFileDialog1.FileName))
+                            label1.Text = "存檔完成";
                     }
                     #endregion
-                    // This message is shown whether or not the save dialog was confirmed.
-                    label1.Text = "存檔完成";
 
                     
 

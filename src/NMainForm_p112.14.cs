@@ -1008,9 +1008,10 @@ namespace TALBETO
                         // user confirms.
                         saveFileDialog1.FileName = FileName;
                         if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
-                            WriteFile(saveFileDialog1.FileName).ToString().ToUpper();
-
-                        label1.Text = "存檔完成";
+                        {
+                            if (WriteFile(saveFileDialog1.FileName))
+                                label1.Text = "存檔完成";
+                        }
                         lblname.Text = FileName;
                     }
                 }

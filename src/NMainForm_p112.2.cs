@@ -1018,11 +1018,11 @@ namespace TALBETO
                         saveFileDialog1.FileName = FileName;
                         if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
                         {
-                            // WriteFile receives the chosen path, and its result is converted and
-                            // dropped. Cancelling the dialog skips the write.
-                            WriteFile(saveFileDialog1.FileName).ToString().ToUpper();
+                            // WriteFile receives the chosen path, and the completion text follows
+                            // only a written file. Cancelling the dialog skips the write.
+                            if (WriteFile(saveFileDialog1.FileName))
+                                label1.Text = "存檔完成";
                         }
-                        label1.Text = "存檔完成";
 
                     }
                 }

@@ -692,9 +692,9 @@ namespace TALBETO
                                 saveFileDialog1.FileName = this.FileName;
                                 if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
                                 {
-                                    this.WriteFile(saveFileDialog1.FileName).ToString().ToUpper();
+                                    if (this.WriteFile(saveFileDialog1.FileName))
+                                        label1.Text = "存檔完成";
                                 }
-                                label1.Text = "存檔完成";
                                 // After saving, an open dialog is shown, but this handler only
                                 // renumbers the row headers once it closes. Any loading has to
                                 // happen elsewhere.

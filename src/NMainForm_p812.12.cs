@@ -1039,11 +1039,10 @@ namespace TALBETO
                     saveFileDialog1.FileName = FileName;
                     if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
                     {
-                        WriteFile(saveFileDialog1.FileName).ToString().ToUpper();
+                        if (WriteFile(saveFileDialog1.FileName))
+                            label1.Text = "存檔完成";
                     }
 
-                    // The status text below is set whether or not the save dialog was confirmed.
-                    label1.Text = "存檔完成";
                     int sdfc = dataGridView3.Rows.Count;
                     // The grid is reloaded (openFileDialog1_FileOk) only when a file is chosen in
                     // the open dialog, so the rows in memory stay when the dialog is cancelled.

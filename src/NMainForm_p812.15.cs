@@ -787,10 +787,10 @@ namespace TALBETO
                     saveFileDialog1.FileName = FileName;
                     if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
                     {
-                        string status = WriteFile(saveFileDialog1.FileName).ToString().ToUpper();
+                        if (WriteFile(saveFileDialog1.FileName))
+                            label1.Text = "存檔完成";
                     }
 
-                    label1.Text = "存檔完成";
                 }
                     // This runs after both the Yes and No answers, but not after any early return
                     // above.

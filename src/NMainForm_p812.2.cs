@@ -1238,11 +1238,10 @@ namespace TALBETO
                     saveFileDialog1.FileName = FileName;
                     if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
                     {
-                        string gethex  = WriteFile(saveFileDialog1.FileName).ToString().ToUpper();
-                        
+                        if (WriteFile(saveFileDialog1.FileName))
+                            label1.Text = "存檔完成";
                     }
 
-                    label1.Text = "存檔完成";
                 }
 
              

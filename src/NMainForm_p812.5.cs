@@ -1174,16 +1174,14 @@ namespace TALBETO
                                     return;
                                 }
                                 // The save dialog starts at the current FileName. WriteFile runs
-                                // only when the dialog returns OK, and its converted result is
-                                // discarded.
+                                // only when the dialog returns OK, and the completion text only
+                                // when it wrote the file.
                                 saveFileDialog1.FileName = FileName;
                                 if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
                                 {
-                                    WriteFile(saveFileDialog1.FileName).ToString().ToUpper();
+                                    if (WriteFile(saveFileDialog1.FileName))
+                                        label1.Text = "存檔完成";
                                 }
-                                // The completion text is set whether or not the save dialog was
-                                // confirmed.
-                                label1.Text = "存檔完成";
                                 // An open dialog follows every save that reaches this point. Row
                                 // headers are renumbered only when a file is chosen.
                                 if (openFileDialog1.ShowDialog() == DialogResult.OK)

@@ -718,9 +718,9 @@ namespace TALBETO
 				}
 				saveFileDialog1.FileName = FileName;
 				if (saveFileDialog1.ShowDialog(this) == DialogResult.OK) {
-					WriteFile(saveFileDialog1.FileName).ToString().ToUpper();
+					if (WriteFile(saveFileDialog1.FileName))
+						label1.Text = "存檔完成";
 				}
-				label1.Text = "存檔完成";
 				lblname.Text = FileName;
 			}
 		}
