@@ -481,11 +481,11 @@ namespace TALBETO
                 int len = metroTextBox1.Text.Length;
                 string[] StringArray = new string[] { };
 
-                // Column 13 gets FF for fewer than two characters, but neither column 12 nor TXTID
-                // changes in this case. The count later written to column 12 comes from whatever
-                // TXTID already shows.
+                // Column 13 gets FF for fewer than two characters and TXTID a count of 0, which
+                // is later written to column 12.
                 if (metroTextBox1.Text.Length < 2)
                 {
+                    TXTID.Text = "0";
                     dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
                 }
                 else if (metroTextBox1.Text.Length == 2)

@@ -278,10 +278,11 @@ namespace TALBETO
                 int Textbytes = metroTextBox1.Text.Length;
                 String[] splt = new string[0];
 
-                // With fewer than two characters, including empty, only column 13 is set, to "FF".
-                // TXTID keeps its previous text, and column 12 is later derived from that text.
+                // With fewer than two characters, including empty, column 13 is set to "FF" and
+                // TXTID to 0, and column 12 is later derived from that text.
                 if (metroTextBox1.Text.Length < 2)
                 {
+                    TXTID.Text = "0";
 
                     dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
 

@@ -222,10 +222,13 @@ namespace TALBETO
 
                 int nLen1 = metroTextBox1.Text.Length;
                 string[] s = new string[] { };
-                // Text shorter than two characters stores FF in column 13 and leaves TXTID as it
-                // was.
+                // Text shorter than two characters stores FF in column 13 and a count of 0 in
+                // TXTID.
                 if (metroTextBox1.Text.Length < 2)
+                {
+                    TXTID.Text = "0";
                     dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
+                }
                 else if (metroTextBox1.Text.Length == 2)
                 {
                     // A two-character code is one byte: the count is 1 and the byte goes to column

@@ -431,10 +431,11 @@ namespace TALBETO
                     int clen11 = metroTextBox1.Text.Length;
                     string[] NM1 = new string[0];
 
-                    // Texts shorter than 2 characters mark the first byte cell as "FF" and leave
-                    // cell 12 to be set from TXTID further down.
+                    // Texts shorter than 2 characters mark the first byte cell as "FF" and set
+                    // TXTID to 0, from which cell 12 is set further down.
                     if (metroTextBox1.Text.Length < 2)
                     {
+                        TXTID.Text = "0";
                         dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
                     }
                     else if (metroTextBox1.Text.Length == 2)

@@ -444,7 +444,7 @@ namespace TALBETO
                 //當字串長度小於 2 BYTES 時
                 if (metroTextBox1.Text.Length < 2)
                 {
-
+                    TXTID.Text = "0";
                     dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
                 }
 

@@ -247,10 +247,11 @@ namespace TALBETO
                     int tlenge =UD1_2ox.Length;
                     int tdeslenge = this.metroTextBox1.Text.Length;
                     string[] splask1 = new string[] { };
-                    // With fewer than two characters the first command byte is "FF", and TXTID and
-                    // column 12 are not set here.
+                    // With fewer than two characters the first command byte is "FF" and TXTID is
+                    // 0; column 12 is not set here.
                     if (this.metroTextBox1.Text.Length < 2)
                     {
+                        this.TXTID.Text = "0";
                         dataGridView1.Rows[SelectTile].Cells[13].Value = "FF";
                     }
                     else if (this.metroTextBox1.Text.Length == 2)
@@ -755,8 +756,8 @@ namespace TALBETO
 
                         // The byte counts are stored as hex, and "0" becomes "FF". For example,
                         // empty receive text splits into zero tokens, so RXTID is "0" and column
-                        // 60 holds "FF". TXTID keeps whatever it held before when the command text
-                        // is shorter than two characters, because that branch does not set it.
+                        // 60 holds "FF". TXTID is "0" when the command text is shorter than two
+                        // characters.
                         dataGridView1.Rows[SelectTile].Cells[12].Value = this.TXTID.Text == "0" ? "FF" : addzero(transsixteen(System.Convert.ToInt32(this.TXTID.Text)).ToUpper());
                         dataGridView1.Rows[SelectTile].Cells[60].Value = this.RXTID.Text == "0" ? "FF" : addzero(transsixteen(System.Convert.ToInt32(this.RXTID.Text)).ToUpper());
                         dataGridView1.Rows[SelectTile].Cells[78].Value = this.RXTID2.Text == "0" ? "FF" : addzero(transsixteen(System.Convert.ToInt32(this.RXTID2.Text)).ToUpper());

@@ -913,9 +913,10 @@ namespace TALBETO
                 string[] array = new string[this.metroTextBox1.Text.Length];
                 array = new string[0];
                 // Command text shorter than two characters, including empty text, stores FF as the
-                // first send byte and does not touch TXTID or column 12 here.
+                // first send byte and a count of 0 in TXTID, and does not touch column 12 here.
                 if (this.metroTextBox1.Text.Length < 2)
                 {
+                    this.TXTID.Text = "0";
                     this.dataGridView3.Rows[this.SelectTile].Cells[13].Value = "FF";
                 }
                 else

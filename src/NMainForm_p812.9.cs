@@ -560,9 +560,10 @@ namespace TALBETO
                 int getLength = tempstring.Length;
                 int getLength2 = this.metroTextBox1.Text.Length;
                 // Fewer than two characters counts as no BLE key. Only column 13 is reset to FF,
-                // and TXTID is not changed.
+                // and TXTID to 0.
                 if (this.metroTextBox1.Text.Length < 2)
                 {
+                    TXTID.Text = "0";
                     dataGridView1[13, this.SelectTile].Value = ("FF");
                 }
                 else if (this.metroTextBox1.Text.Length == 2)
