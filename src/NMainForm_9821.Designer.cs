@@ -581,7 +581,7 @@ namespace TALBETO
             {
                 for (int i = 0; i < charValue.Length; i++)
                 {
-                    str = charValue[charValue.Length - 1].ToString();
+                    str = charValue[i].ToString();
                     if (str.IndexOfAny(letters) >= 0)
                     {
                         newlblone.Text = "";
@@ -593,6 +593,7 @@ namespace TALBETO
                         newlblone.Text = "RX輸入錯誤字元";
                         metroTextBox1.Enabled = false;
                         metroTextBox8.Enabled = false;
+                        break;
 
                     }
                 }
@@ -851,7 +852,7 @@ namespace TALBETO
             {
                 for (int i = 0; i < charValue.Length; i++)
                 {
-                    str = charValue[charValue.Length - 1].ToString();
+                    str = charValue[i].ToString();
                     if (str.IndexOfAny(letters) >= 0)
                     {
                         newlblone.Text = "";
@@ -863,6 +864,7 @@ namespace TALBETO
                         newlblone.Text = "RX2輸入錯誤字元";
                         metroTextBox7.Enabled = false;
                         metroTextBox1.Enabled = false;
+                        break;
                         
                     }
                 }

@@ -611,11 +611,11 @@ namespace TALBETO
             // Empty text clears the error label and leaves boxes 7 and 8 as they were.
             if (myString.Length != 0)
             {
-                // The test reads only the last character, so every pass gives the same result and
-                // that character alone decides. A character found in letters counts as valid.
+                // Each pass tests one character, and the first bad one ends the loop. A character
+                // found in letters counts as valid.
                 for (int i = 0; i < myString.Length; i++)
                 {
-                    s = myString[myString.Length - 1].ToString();
+                    s = myString[i].ToString();
                     if (s.IndexOfAny(letters) >= 0)
                     {
                         newlblone.Text = "";
@@ -627,6 +627,7 @@ namespace TALBETO
                         newlblone.Text = "TX輸入錯誤字元";
                         metroTextBox7.Enabled = false;
                         metroTextBox8.Enabled = false;
+                        break;
                     }
                 }
             }
@@ -1090,10 +1091,10 @@ namespace TALBETO
                         newlblone.Text = "超過byte限制";
                     }
                     // This runs on every path in the try that does not throw, including the
-                    // over-length branch. For text longer than two characters it therefore
-                    // overrides whatever the last-character check above set for boxes 7 and 8.
-                    metroTextBox7.Enabled = true;
-                    metroTextBox8.Enabled = true;
+                    // over-length branch, and enables boxes 7 and 8 only when neither the
+                    // character check nor the limit test set a message.
+                    metroTextBox7.Enabled = newlblone.Text == "";
+                    metroTextBox8.Enabled = newlblone.Text == "";
                 }
                 catch
                 {

@@ -15,7 +15,7 @@ namespace TALBETO
             {
                 for (var i = 0; i < strarr.Length; i++)
                 {
-                    str = strarr[strarr.Length - 1].ToString();
+                    str = strarr[i].ToString();
 
                     if (str.IndexOfAny(letters) >= 0)
                     {
@@ -28,6 +28,7 @@ namespace TALBETO
                         newlblone.Text = "TX輸入錯誤字元";
                         metroTextBox7.Enabled = false;
                         metroTextBox8.Enabled = false;
+                        break;
                     }
                 }
             }
@@ -626,8 +627,8 @@ namespace TALBETO
                     {
                         newlblone.Text = "超過byte限制";
                     }
-                    metroTextBox7.Enabled = true;
-                    metroTextBox8.Enabled = true;
+                    metroTextBox7.Enabled = newlblone.Text == "";
+                    metroTextBox8.Enabled = newlblone.Text == "";
 
                 }
 
@@ -670,7 +671,7 @@ namespace TALBETO
             {
                 for (var i = 0; i < strarr.Length; i++)
                 {
-                    str = strarr[strarr.Length - 1].ToString();
+                    str = strarr[i].ToString();
 
                     if (str.IndexOfAny(letters) >= 0)
                     {
@@ -683,6 +684,7 @@ namespace TALBETO
                         newlblone.Text = "RX輸入錯誤字元";
                         metroTextBox1.Enabled = false;
                         metroTextBox8.Enabled = false;
+                        break;
                     }
                 }
             }
@@ -935,7 +937,7 @@ namespace TALBETO
             {
                 for (var i = 0; i < strarr.Length; i++)
                 {
-                    str = strarr[strarr.Length - 1].ToString();
+                    str = strarr[i].ToString();
 
                     if (str.IndexOfAny(letters) >= 0)
                     {
@@ -948,6 +950,7 @@ namespace TALBETO
                         newlblone.Text = "RX2輸入錯誤字元";
                         metroTextBox7.Enabled = false;
                         metroTextBox1.Enabled = false;
+                        break;
                     }
                 }
             }

@@ -740,9 +740,8 @@ namespace TALBETO
       {
         for (int index = 0; index < chArray1.Length; ++index)
         {
-          // Every pass reads the final character, so only the character typed last decides the
-          // status.
-          text1 = chArray1[chArray1.Length - 1].ToString();
+          // Each pass reads the next character, and the first one that fails decides the status.
+          text1 = chArray1[index].ToString();
           // A character found in this.letters counts as valid. Anything else shows the RX2
           // bad-character message and locks the TX and first RX boxes.
           if (text1.IndexOfAny(this.letters) >= 0)
@@ -756,6 +755,7 @@ namespace TALBETO
             ((Control) this.newlblone).Text = "RX2輸入錯誤字元";
             ((Control) this.metroTextBox7).Enabled = false;
             ((Control) this.metroTextBox1).Enabled = false;
+            break;
           }
         }
       }
