@@ -286,8 +286,14 @@ namespace TALBETO
                 string Volume = metroTrackBar1.Value.ToString() == "0" ? "FF" : transsixteen(metroTrackBar1.Value).ToString();
                 // The combo text is read as a decimal number and turned into lowercase hex before
                 // addzero; for example "12" gives "c" and "300" gives "12c". An empty box stores
-                // "FF". Text that is not a number throws FormatException here, outside any try
-                // block, before anything from the TX ID onward is written.
+                // "FF". Text that is not a number shows the format message and ends the save
+                // here, before anything from the TX ID onward is written.
+                int parsed;
+                if ((comboBox2.Text != "" && !int.TryParse(comboBox2.Text, out parsed)) || (comboBox3.Text != "" && !int.TryParse(comboBox3.Text, out parsed)) || (comboBox4.Text != "" && !int.TryParse(comboBox4.Text, out parsed)) || (comboBox5.Text != "" && !int.TryParse(comboBox5.Text, out parsed)))
+                {
+                    MessageBox.Show("輸入字串格式錯誤");
+                    return;
+                }
                 string Period = comboBox2.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox2.Text), 16));
                 string TXIDLenA = comboBox3.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox3.Text), 16));
                 string RXIDLenA = comboBox4.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox4.Text), 16));

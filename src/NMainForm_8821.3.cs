@@ -424,15 +424,20 @@ namespace TALBETO
                 // DONAKEY DATA
                 // 閃爍
 
+                int parsed;
+                if ((comboBox2.Text != "" && !int.TryParse(comboBox2.Text, out parsed)) || (comboBox3.Text != "" && !int.TryParse(comboBox3.Text, out parsed)) || (comboBox4.Text != "" && !int.TryParse(comboBox4.Text, out parsed)) || (comboBox5.Text != "" && !int.TryParse(comboBox5.Text, out parsed)))
+                {
+                    label1.Text = "輸入字串格式錯誤";
+                    return;
+                }
                 string lblstrobebtn = comboBox2.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox2.Text), 16));
                 // 切換
                 string switchdonkey = comboBox3.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox3.Text), 16));
 
                 // These four combo values are read as decimal and turned into lowercase hex by
                 // Convert.ToString(value, 16); for example, "12" gives "c". ToUpper at write time
-                // fixes the case. Empty text means FF. Text that is not a decimal integer throws
-                // FormatException here, outside any try, after the baud, relay and colour cells
-                // are already written.
+                // fixes the case. Empty text means FF. Text that is not a decimal integer is turned away
+                // above, after the baud, relay and colour cells are already written.
                 string donkeyInterval = comboBox4.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox4.Text), 16));
 
                 string dlongtime = comboBox5.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox5.Text), 16));

@@ -365,10 +365,16 @@ namespace TALBETO
 
                     // A track bar at 0 gives "FF" and is not passed to transsixteen.
                     string buzzvol = metroTrackBar1.Value.ToString() == "0" ? "FF" : transsixteen((int)(metroTrackBar1.Value)).ToString();
-                    // Each box must be empty or hold decimal integer text; other text throws
-                    // FormatException from Convert.ToInt32. Convert.ToString(n, 16) gives
+                    // Each box must be empty or hold decimal integer text; other text shows the
+                    // format message and ends the save. Convert.ToString(n, 16) gives
                     // lower-case hex, e.g. 30 gives "1e", which is upper-cased to "1E" when
                     // written.
+                    int parsed;
+                    if ((comboBox2.Text != "" && !int.TryParse(comboBox2.Text, out parsed)) || (comboBox3.Text != "" && !int.TryParse(comboBox3.Text, out parsed)) || (comboBox4.Text != "" && !int.TryParse(comboBox4.Text, out parsed)) || (comboBox5.Text != "" && !int.TryParse(comboBox5.Text, out parsed)))
+                    {
+                        MessageBox.Show("輸入字串格式錯誤");
+                        return;
+                    }
                     string scrollspeed = comboBox2.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox2.Text), 16));
                     string mintemp = comboBox3.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox3.Text), 16));
                     string maxtemp = comboBox4.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox4.Text), 16));

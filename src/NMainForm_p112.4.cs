@@ -367,11 +367,16 @@ namespace TALBETO
                         // A track bar at 0 means no display time and becomes FF. Any other value
                         // is converted by transsixteen.
                         string string_dispalytime = metroTrackBar1.Value.ToString() == "0" ? "FF" : transsixteen(metroTrackBar1.Value).ToString();
-                        // Empty text means FF. Otherwise the text must be a decimal integer,
-                        // because Convert.ToInt32 throws on anything else and this code is outside
-                        // the try blocks. Convert.ToString(n, 16) gives lowercase hex with no
+                        // Empty text means FF. Otherwise the text must be a decimal integer;
+                        // anything else shows the format message and ends the save. Convert.ToString(n, 16) gives lowercase hex with no
                         // padding, so 10 becomes "a" and is padded and upper-cased later. The same
                         // rule applies to comboBox3, 4 and 5.
+                        int parsed;
+                        if ((comboBox2.Text != "" && !int.TryParse(comboBox2.Text, out parsed)) || (comboBox3.Text != "" && !int.TryParse(comboBox3.Text, out parsed)) || (comboBox4.Text != "" && !int.TryParse(comboBox4.Text, out parsed)) || (comboBox5.Text != "" && !int.TryParse(comboBox5.Text, out parsed)))
+                        {
+                            MessageBox.Show("輸入字串格式錯誤");
+                            return;
+                        }
                         string string_waittime = comboBox2.Text == "" ? "FF" : addzero(Convert.ToString((Convert.ToInt32(comboBox2.Text)), 16));
                         string TCKTime = comboBox3.Text == "" ? "FF" : addzero(Convert.ToString((Convert.ToInt32(comboBox3.Text)), 16));
                         string ACKTime = comboBox4.Text == "" ? "FF" : addzero(Convert.ToString((Convert.ToInt32(comboBox4.Text)), 16));

@@ -368,6 +368,12 @@ namespace TALBETO
                         k1 = transsixteen(metroTrackBar1.Value).ToString();
 
                     string k2 = "FF";
+                    int parsed;
+                    if ((comboBox2.Text != "" && !int.TryParse(comboBox2.Text, out parsed)) || (comboBox3.Text != "" && !int.TryParse(comboBox3.Text, out parsed)) || (comboBox4.Text != "" && !int.TryParse(comboBox4.Text, out parsed)) || (comboBox5.Text != "" && !int.TryParse(comboBox5.Text, out parsed)))
+                    {
+                        MessageBox.Show("輸入字串格式錯誤");
+                        return;
+                    }
                     if (comboBox2.Text == "")
                         k2 = "FF";
                     else

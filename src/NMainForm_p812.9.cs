@@ -515,9 +515,15 @@ namespace TALBETO
                 String ToPowerOn_NoActionOFF = (metroTrackBar1.Value.ToString() == "0") ? "FF" : transsixteen(this.metroTrackBar1.Value).ToString();
                 // Empty combo text means unset and is stored as FF. Otherwise the text is read as
                 // decimal and written as hex: "12" becomes "c" from Convert.ToString(…, 16) before
-                // addzero, and it is uppercased when it reaches the grid. Non-numeric text throws
-                // FormatException here, outside any try block, so the exception leaves savetemp
-                // after the earlier columns are already written.
+                // addzero, and it is uppercased when it reaches the grid. Non-numeric text shows
+                // the format message and leaves savetemp after the earlier columns are already
+                // written.
+                int parsed;
+                if ((comboBox2.Text != "" && !int.TryParse(comboBox2.Text, out parsed)) || (comboBox3.Text != "" && !int.TryParse(comboBox3.Text, out parsed)) || (comboBox4.Text != "" && !int.TryParse(comboBox4.Text, out parsed)) || (comboBox5.Text != "" && !int.TryParse(comboBox5.Text, out parsed)))
+                {
+                    MessageBox.Show("輸入字串格式錯誤");
+                    return;
+                }
                 String ToPowerOn_NoActionRemind = (comboBox2.Text == "") ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox2.Text), 16));
                 string cnt_C8821E_NFC = (comboBox3.Text == "") ? "FF" : (addzero(Convert.ToString(Convert.ToInt32(comboBox3.Text), 16)));
                 string cnt_Set = (comboBox4.Text == "") ? "FF" : (addzero(Convert.ToString(Convert.ToInt32(comboBox4.Text), 16)));

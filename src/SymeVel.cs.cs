@@ -512,9 +512,15 @@
                   string light = metroTrackBar1.Value.ToString() == "0" ? "FF" : transsixteen(metroTrackBar1.Value).ToString();
                   // An empty box stores FF. Otherwise the decimal text becomes lowercase hex, e.g.
                   // "200" gives "c8" and "5" gives "5" before addzero. It is upper-cased when
-                  // written. Non-numeric text throws FormatException here, outside any try block,
+                  // written. Non-numeric text shows the format message and ends the save here,
                   // after the cells above are written. A negative number yields eight hex digits,
                   // e.g. -1 gives "ffffffff".
+                  int parsed;
+                  if ((comboBox2.Text != "" && !int.TryParse(comboBox2.Text, out parsed)) || (comboBox3.Text != "" && !int.TryParse(comboBox3.Text, out parsed)) || (comboBox4.Text != "" && !int.TryParse(comboBox4.Text, out parsed)) || (comboBox5.Text != "" && !int.TryParse(comboBox5.Text, out parsed)))
+                  {
+                      MessageBox.Show("輸入字串格式錯誤");
+                      return;
+                  }
                   string white = comboBox2.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox2.Text), 16));
                   string red = comboBox3.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox3.Text), 16));
                   string greed = comboBox4.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox4.Text), 16));

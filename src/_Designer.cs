@@ -291,6 +291,12 @@ namespace TALBETO
 				//--------------trans or add
 				string strTmp2 = metroTrackBar1.Value.ToString() == "0" ? "FF" : transsixteen(metroTrackBar1.Value).ToString();
 				//(16Byte)Toneon_base_value
+				int parsed;
+				if ((comboBox2.Text != "" && !int.TryParse(comboBox2.Text, out parsed)) || (comboBox3.Text != "" && !int.TryParse(comboBox3.Text, out parsed)) || (comboBox4.Text != "" && !int.TryParse(comboBox4.Text, out parsed)) || (comboBox5.Text != "" && !int.TryParse(comboBox5.Text, out parsed)))
+				{
+					MessageBox.Show("輸入字串格式錯誤");
+					return;
+				}
 				string strTmp7 = comboBox2.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox2.Text), 16));
 				//(17Byte)Toneoff_base_value
 				string strTmp8 = comboBox3.Text == "" ? "FF" : addzero(Convert.ToString(Convert.ToInt32(comboBox3.Text), 16));
