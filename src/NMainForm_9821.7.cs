@@ -23,6 +23,7 @@ namespace TALBETO
             // it rather than the parameter.
             this.SelectTile = defaultmetro;
             this.label1.Text = "";
+            this.lblT1status.Text = "";
             // Tile 0 means no button is chosen. Only the prompt in label1 is shown, and nothing is
             // written.
             if (defaultmetro == 0)
@@ -534,8 +535,7 @@ namespace TALBETO
                 }
 
                 // This block runs only when lblT1status is empty. A failed send parse leaves the
-                // tile number in it, so the next call skips this block once, and the flag is then
-                // cleared at the end of that call.
+                // tile number in it until the next call clears it at the start.
                 if (this.lblT1status.Text == "")
                 {
                     char[] separator = new char[] { '-' };

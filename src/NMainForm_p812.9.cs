@@ -25,8 +25,9 @@ namespace TALBETO
             string BLE = this.metroTextBox1.Text;
             // SelectTile is set before the zero check, so it becomes 0 even when nothing is saved.
             this.SelectTile = defaultmetro;
-            // Clears the message left by the previous save.
+            // Clears the message and the status left by the previous save.
             this.label1.Text = "";
+            this.lblT1status.Text = "";
             if (defaultmetro == 0)
             {
                 this.label1.Text = "請選取按鈕後再儲存";
@@ -726,9 +727,9 @@ namespace TALBETO
 
 
 
-                // A nonempty lblT1status marks a failed BLE parse on an earlier call. While it is
-                // set, the remote, not-recognized, count, NFC and note columns are not written,
-                // and the save prompt is not reached.
+                // A nonempty lblT1status marks a failed BLE parse. It is cleared at the start of
+                // each call, so a later call writes the remote, not-recognized, count, NFC and note
+                // columns and reaches the save prompt again.
                 if (this.lblT1status.Text == "")
                 {
                     string t0 = this.metroTextBox7.Text;
