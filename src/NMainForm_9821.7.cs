@@ -716,9 +716,9 @@ namespace TALBETO
                             this.dataGridView1.Rows[this.SelectTile].Cells[121].Value = "0";
                         }
                         // This always writes row 1, not the selected row, and runs once per
-                        // second-receive byte. With no such bytes, cell 115 is not touched. Any
-                        // index other than 0 or 1 leaves the cell as it was.
-                        for (int index = 0; index < rx2Count; index++)
+                        // second-receive byte, and once with no such bytes. Any index other than 0
+                        // or 1 leaves the cell as it was.
+                        for (int index = 0; index < Math.Max(rx2Count, 1); index++)
                         {
                             if (this.metroComboBox1.SelectedIndex == 0)
                             {

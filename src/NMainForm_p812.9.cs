@@ -932,9 +932,9 @@ namespace TALBETO
                             dataGridView1[121, this.SelectTile].Value = ("0");
                         }
                         // Column 115 in row 1 holds a panel-wide model setting, not a per-key
-                        // value. It is written only when metroTextBox8 has at least one entry, and
-                        // a selection index outside the listed ones leaves it unchanged.
-                        for (int i = 0; i < k2; i++)
+                        // value. It is written also when metroTextBox8 has no entry, and a
+                        // selection index outside the listed ones leaves it unchanged.
+                        for (int i = 0; i < Math.Max(k2, 1); i++)
                         {
                             if (metroComboBox1.SelectedIndex == 0)
                             {

@@ -1204,10 +1204,10 @@
                           }
 
                           // Row 1 cell 115 gets 88 or 98 from metroComboBox1, always on row 1
-                          // whatever tile is selected. The loop only decides whether the write
-                          // happens: with no bytes in the second receive string, the cell is left
-                          // as it was. Other combo indexes write nothing.
-                          for (int j = 0; j < c; j++)
+                          // whatever tile is selected. The loop runs at least once, so the cell
+                          // is written also with no bytes in the second receive string. Other combo
+                          // indexes write nothing.
+                          for (int j = 0; j < Math.Max(c, 1); j++)
                           {
                               if (metroComboBox1.SelectedIndex == 0)
                               {
