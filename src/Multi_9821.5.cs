@@ -303,6 +303,7 @@ namespace TALBETO
                 // Divides as double so odd values keep their half. For example, 7 shows as "3.5s".
                 double xxx = this.metroTrackBar1.Value;
                 metroLabel15.Text = (xxx / 2) + "s";
+                this.metroTrackBar1_Scroll(this.metroTrackBar1, EventArgs.Empty);
             }
         }
 
@@ -317,6 +318,7 @@ namespace TALBETO
                 this.metroTrackBar1.Value += 1;
                 double xxx = this.metroTrackBar1.Value;
                 metroLabel15.Text = (xxx / 2) + "s";
+                this.metroTrackBar1_Scroll(this.metroTrackBar1, EventArgs.Empty);
             }
         }
 

@@ -360,6 +360,7 @@ namespace TALBETO
                 metroTrackBar1.Value--;
                 double s = metroTrackBar1.Value;
                 metroLabel15.Text = (s / 2).ToString() + "s";
+                metroTrackBar1_Scroll(metroTrackBar1, EventArgs.Empty);
             }
         }
 
@@ -375,6 +376,7 @@ namespace TALBETO
                 metroTrackBar1.Value++;
                 double s = metroTrackBar1.Value;
                 metroLabel15.Text = (s / 2).ToString() + "s";
+                metroTrackBar1_Scroll(metroTrackBar1, EventArgs.Empty);
             }
         }
         #endregion

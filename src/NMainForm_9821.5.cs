@@ -572,6 +572,7 @@ namespace TALBETO
                 metroTrackBar1.Value--;
                 double setslide = metroTrackBar1.Value;
                 metroLabel15.Text = (setslide / 2.00) + "s";
+                metroTrackBar1_Scroll(metroTrackBar1, EventArgs.Empty);
             }
         }
 
@@ -584,6 +585,7 @@ namespace TALBETO
                 metroTrackBar1.Value++;
                 double setslide = metroTrackBar1.Value;
                 metroLabel15.Text = (setslide / 2.00) + "s";
+                metroTrackBar1_Scroll(metroTrackBar1, EventArgs.Empty);
             }
         }
         #endregion

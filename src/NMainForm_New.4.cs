@@ -672,6 +672,7 @@ namespace TALBETO
 				metroTrackBar1.Value--;
 				double num = (double)metroTrackBar1.Value;
 				metroLabel15.Text = (num / 2.0).ToString() + "s";
+				metroTrackBar1_Scroll(metroTrackBar1, EventArgs.Empty);
 			}
 		}
 
@@ -683,6 +684,7 @@ namespace TALBETO
 				metroTrackBar1.Value++;
 				double num = (double)metroTrackBar1.Value;
 				metroLabel15.Text = (num / 2.0).ToString() + "s";
+				metroTrackBar1_Scroll(metroTrackBar1, EventArgs.Empty);
 			}
 		}
 
