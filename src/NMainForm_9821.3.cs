@@ -290,7 +290,7 @@ namespace TALBETO
             }
             catch (Exception ex)
             {
-                return true;
+                return false;
             }
         }
 

@@ -375,7 +375,7 @@ namespace TALBETO
             {
 
             }
-            return true;
+            return false;
 
         }
 

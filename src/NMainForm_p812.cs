@@ -266,6 +266,7 @@ namespace TALBETO
         {
             error_stg = "";
             burn = 0;
+            machstatus = 0;
             string info = (string)ob;
             // strArrays holds exactly two entries, so more than two comma-separated parts throws.
             // Fewer than two leaves ty null and fails at strArrays[1].ToString().
