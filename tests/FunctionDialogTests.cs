@@ -7,12 +7,13 @@ namespace TALBETO.Tests
 {
     public class FunctionDialogTests
     {
-        // Picks model 0 and the action at the given list position, then runs the form's own CallForm1 handler.
-        static NMainForm_p112 CallForm1(int action)
+        // Picks the model (0 unless given) and the action at the given list position, then runs the form's own
+        // CallForm1 handler.
+        static NMainForm_p112 CallForm1(int action, int model = 0)
         {
             NMainForm_p112 form = new NMainForm_p112();
             form.Show();
-            Ui.Get<ComboBox>(form, "comboModel").SelectedIndex = 0;
+            Ui.Get<ComboBox>(form, "comboModel").SelectedIndex = model;
             Ui.Get<ComboBox>(form, "comboBox_Action").SelectedIndex = action;
             Ui.Click(form, "CallForm1_Click");
             return form;
@@ -40,6 +41,15 @@ namespace TALBETO.Tests
                 Assert.Equal("0A-A6-00-00-57-02-03-00-00-00-FE",
                     string.Join("-", Enumerable.Range(12, 11).Select(i => row.Cells[i].Value)));
             }
+        }
+
+        [Fact]
+        public void Models1And2OpenTheDialogTheirListNames()
+        {
+            using (CallForm1(1, 1))
+                Application.OpenForms.OfType<FSingle_9821>().Single().Dispose();
+            using (CallForm1(12, 2))
+                Application.OpenForms.OfType<FSingle_5685>().Single().Dispose();
         }
 
         [Fact]

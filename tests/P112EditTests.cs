@@ -77,6 +77,8 @@ namespace TALBETO.Tests
                 Assert.Equal("3", Text(f, "TXTID"));
                 Ui.Get<Control>(f, "metroTextBox1").Text = "01-0G";
                 Assert.Equal("TX輸入錯誤字元", Text(f, "newlblone"));
+                Ui.Get<Control>(f, "metroTextBox1").Text = "0G-01";
+                Assert.Equal("TX輸入錯誤字元", Text(f, "newlblone"));
                 Ui.Get<Control>(f, "metroTextBox1").Text = "01";
                 Ui.Get<Control>(f, "metroTextBox7").Text = "0A-0B";
                 Assert.Equal("2", Text(f, "RXTID"));
@@ -103,6 +105,11 @@ namespace TALBETO.Tests
                 Assert.Equal(new[] { "03", "01", "02", "03", "FF" }, Enumerable.Range(12, 5).Select(c => Cell(f, 3, c)));
                 Assert.Equal("03", Cell(f, 3, 8));
                 Assert.Equal("3-Lamp", Text(f, "metroTile3"));
+
+                Ui.Click(f, "metroTile5_Click");
+                Ui.Get<Control>(f, "metroTextBox1").Text = "";
+                Ui.Click(f, "metroButton1_Click");
+                Assert.Equal(new[] { "FF", "FF" }, new[] { Cell(f, 5, 12), Cell(f, 5, 13) });
 
                 Ui.Click(f, "metroTile4_Click");
                 Ui.Get<Control>(f, "metroTextBox1").Text = "0D-0E";
@@ -181,6 +188,15 @@ namespace TALBETO.Tests
                     Assert.Contains("輸入字串格式錯誤", d.Texts);
                 }
                 Assert.Equal("2", Text(f, "lblT1status"));
+
+                Ui.Get<Control>(f, "metroTextBox1").Text = "01-02";
+                Ui.Get<ComboBox>(f, "comboBox2").Text = "abc";
+                using (var d = new Ui.Dialogs())
+                {
+                    Ui.Click(f, "metroButton1_Click");
+                    Assert.Equal(new[] { "輸入字串格式錯誤" }, d.Texts);
+                }
+                Ui.Get<ComboBox>(f, "comboBox2").Text = "";
 
                 Ui.Get<Control>(f, "metroTextBox1").Text = "01-02";
                 Ui.Click(f, "metroTile6_Click");
