@@ -22,7 +22,7 @@ namespace TALBETO
       string text1 = "";
       // Empty text skips the character test and clears the status, leaving the RX boxes in
       // whatever enabled state they last had.
-      char[] chArray1 = ((Control) this.metroTextBox1).Text.ToCharArray();
+      char[] chArray1 = this.metroTextBox1.Text.ToCharArray();
       if (chArray1.Length != 0)
       {
         for (int index = 0; index < chArray1.Length; ++index)
@@ -34,26 +34,26 @@ namespace TALBETO
           // bad-character message and locks the RX boxes.
           if (text1.IndexOfAny(this.letters) >= 0)
           {
-            ((Control) this.newlblone).Text = "";
-            ((Control) this.metroTextBox7).Enabled = true;
-            ((Control) this.metroTextBox8).Enabled = true;
+            this.newlblone.Text = "";
+            this.metroTextBox7.Enabled = true;
+            this.metroTextBox8.Enabled = true;
           }
           else
           {
-            ((Control) this.newlblone).Text = "TX輸入錯誤字元";
-            ((Control) this.metroTextBox7).Enabled = false;
-            ((Control) this.metroTextBox8).Enabled = false;
+            this.newlblone.Text = "TX輸入錯誤字元";
+            this.metroTextBox7.Enabled = false;
+            this.metroTextBox8.Enabled = false;
             break;
           }
         }
       }
       else
-        ((Control) this.newlblone).Text = "";
+        this.newlblone.Text = "";
       // Up to two characters (one hex byte such as "AB") is not split or counted. TXTID then keeps
       // the count from the last longer entry.
-      if (((Control) this.metroTextBox1).Text.Length > 2)
+      if (this.metroTextBox1.Text.Length > 2)
       {
-        string str1 = ((Control) this.metroTextBox1).Text;
+        string str1 = this.metroTextBox1.Text;
         // An index past the end of the split array throws, and the catch turns that into the
         // format-error status. This is how an entry without dashes is rejected: "ABCDE" splits
         // into one entry, and case 5 reads index 1.
@@ -66,7 +66,7 @@ namespace TALBETO
           // byte count.
           int num2 = strArray2.Length;
           string str2 = "";
-          ((Control) this.TXTID).Text = num2.ToString();
+          this.TXTID.Text = num2.ToString();
           // Each byte takes three characters, except the last, which has no dash. 48 bytes give
           // 48*3-1 = 143 characters, the longest length that passes.
           if (str1.Length < 144)
@@ -498,21 +498,21 @@ namespace TALBETO
             }
           }
           else
-            ((Control) this.newlblone).Text = "超過byte限制";
-          ((Control) this.metroTextBox7).Enabled = ((Control) this.newlblone).Text == "";
-          ((Control) this.metroTextBox8).Enabled = ((Control) this.newlblone).Text == "";
+            this.newlblone.Text = "超過byte限制";
+          this.metroTextBox7.Enabled = this.newlblone.Text == "";
+          this.metroTextBox8.Enabled = this.newlblone.Text == "";
         }
         catch
         {
-          ((Control) this.newlblone).Text = "輸入字串格式錯誤";
-          ((Control) this.metroTextBox7).Enabled = false;
-          ((Control) this.metroTextBox8).Enabled = false;
+          this.newlblone.Text = "輸入字串格式錯誤";
+          this.metroTextBox7.Enabled = false;
+          this.metroTextBox8.Enabled = false;
         }
       }
       else
       {
-        ((Control) this.lblT1status).Visible = true;
-        ((Control) this.lblT1status).Text = "";
+        this.lblT1status.Visible = true;
+        this.lblT1status.Text = "";
       }
     }
 
@@ -525,7 +525,7 @@ namespace TALBETO
     {
       // Holds one character at a time for the test against this.letters.
       string text1 = "";
-      char[] chArray1 = ((Control) this.metroTextBox7).Text.ToCharArray();
+      char[] chArray1 = this.metroTextBox7.Text.ToCharArray();
       if (chArray1.Length != 0)
       {
         for (int index = 0; index < chArray1.Length; ++index)
@@ -537,25 +537,25 @@ namespace TALBETO
           // bad-character message and locks the TX and RX2 boxes.
           if (text1.IndexOfAny(this.letters) >= 0)
           {
-            ((Control) this.newlblone).Text = "";
-            ((Control) this.metroTextBox1).Enabled = true;
-            ((Control) this.metroTextBox8).Enabled = true;
+            this.newlblone.Text = "";
+            this.metroTextBox1.Enabled = true;
+            this.metroTextBox8.Enabled = true;
           }
           else
           {
-            ((Control) this.newlblone).Text = "RX輸入錯誤字元";
-            ((Control) this.metroTextBox1).Enabled = false;
-            ((Control) this.metroTextBox8).Enabled = false;
+            this.newlblone.Text = "RX輸入錯誤字元";
+            this.metroTextBox1.Enabled = false;
+            this.metroTextBox8.Enabled = false;
             break;
           }
         }
       }
       else
-        ((Control) this.newlblone).Text = "";
+        this.newlblone.Text = "";
       // Up to two characters skips splitting, so RXTID keeps its previous count.
-      if (((Control) this.metroTextBox7).Text.Length > 2)
+      if (this.metroTextBox7.Text.Length > 2)
       {
-        string str1 = ((Control) this.metroTextBox7).Text;
+        string str1 = this.metroTextBox7.Text;
         // An index past the end of the split array lands in the catch, which shows the format
         // error and locks the TX and RX2 boxes.
         try
@@ -564,7 +564,7 @@ namespace TALBETO
           string[] strArray2 = str1.Split(new char[1] { '-' }, StringSplitOptions.RemoveEmptyEntries);
           int num2 = strArray2.Length;
           string str2 = "";
-          ((Control) this.RXTID).Text = num2.ToString();
+          this.RXTID.Text = num2.ToString();
           // The RX limit is 16 bytes: 16*3-1 = 47 characters is the longest length that passes.
           // Going over only changes the status text and leaves the other boxes as they were.
           if (str1.Length < 48)
@@ -711,19 +711,19 @@ namespace TALBETO
             }
           }
           else
-            ((Control) this.newlblone).Text = "超過byte限制";
+            this.newlblone.Text = "超過byte限制";
         }
         catch
         {
-          ((Control) this.newlblone).Text = "輸入字串格式錯誤";
-          ((Control) this.metroTextBox1).Enabled = false;
-          ((Control) this.metroTextBox8).Enabled = false;
+          this.newlblone.Text = "輸入字串格式錯誤";
+          this.metroTextBox1.Enabled = false;
+          this.metroTextBox8.Enabled = false;
         }
       }
       else
       {
-        ((Control) this.lblT1status).Visible = true;
-        ((Control) this.lblT1status).Text = "";
+        this.lblT1status.Visible = true;
+        this.lblT1status.Text = "";
       }
     }
 
@@ -735,7 +735,7 @@ namespace TALBETO
     {
       // Holds one character at a time for the test against this.letters.
       string text1 = "";
-      char[] chArray1 = ((Control) this.metroTextBox8).Text.ToCharArray();
+      char[] chArray1 = this.metroTextBox8.Text.ToCharArray();
       if (chArray1.Length != 0)
       {
         for (int index = 0; index < chArray1.Length; ++index)
@@ -746,25 +746,25 @@ namespace TALBETO
           // bad-character message and locks the TX and first RX boxes.
           if (text1.IndexOfAny(this.letters) >= 0)
           {
-            ((Control) this.newlblone).Text = "";
-            ((Control) this.metroTextBox7).Enabled = true;
-            ((Control) this.metroTextBox1).Enabled = true;
+            this.newlblone.Text = "";
+            this.metroTextBox7.Enabled = true;
+            this.metroTextBox1.Enabled = true;
           }
           else
           {
-            ((Control) this.newlblone).Text = "RX2輸入錯誤字元";
-            ((Control) this.metroTextBox7).Enabled = false;
-            ((Control) this.metroTextBox1).Enabled = false;
+            this.newlblone.Text = "RX2輸入錯誤字元";
+            this.metroTextBox7.Enabled = false;
+            this.metroTextBox1.Enabled = false;
             break;
           }
         }
       }
       else
-        ((Control) this.newlblone).Text = "";
+        this.newlblone.Text = "";
       // Up to two characters skips splitting, so RXTID2 keeps its previous count.
-      if (((Control) this.metroTextBox8).Text.Length > 2)
+      if (this.metroTextBox8.Text.Length > 2)
       {
-        string str1 = ((Control) this.metroTextBox8).Text;
+        string str1 = this.metroTextBox8.Text;
         // A missing dash makes the indexed read throw. "ABCDE" has one entry, and case 5 reads
         // index 1, which lands in the format-error catch.
         try
@@ -773,7 +773,7 @@ namespace TALBETO
           string[] strArray2 = str1.Split(new char[1] { '-' }, StringSplitOptions.RemoveEmptyEntries);
           int num2 = strArray2.Length;
           string str2 = "";
-          ((Control) this.RXTID2).Text = num2.ToString();
+          this.RXTID2.Text = num2.ToString();
           // 47 characters is the most that passes, which is 16 bytes at three characters per byte,
           // less the final dash.
           if (str1.Length < 48)
@@ -920,19 +920,19 @@ namespace TALBETO
             }
           }
           else
-            ((Control) this.newlblone).Text = "超過byte限制";
+            this.newlblone.Text = "超過byte限制";
         }
         catch
         {
-          ((Control) this.newlblone).Text = "輸入字串格式錯誤";
-          ((Control) this.metroTextBox1).Enabled = false;
-          ((Control) this.metroTextBox7).Enabled = false;
+          this.newlblone.Text = "輸入字串格式錯誤";
+          this.metroTextBox1.Enabled = false;
+          this.metroTextBox7.Enabled = false;
         }
       }
       else
       {
-        ((Control) this.lblT1status).Visible = true;
-        ((Control) this.lblT1status).Text = "";
+        this.lblT1status.Visible = true;
+        this.lblT1status.Text = "";
       }
     }
 
