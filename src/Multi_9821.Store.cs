@@ -24,6 +24,7 @@ namespace TALBETO
             string xDESC = metroTextBox1.Text;
             SelectTile = defaultmetro;
             label1.Text = "";
+            lblT1status.Text = "";
             // A value of 0 means no button is selected. The method only shows the "select a button
             // first" message and changes nothing else.
             if(defaultmetro==0)
@@ -676,9 +677,8 @@ namespace TALBETO
                     catch
                     {
                         // On a TX parse failure, the button is reset through returnTileTX, and its
-                        // number is left in lblT1status as a failure mark. The method returns
-                        // before the line that clears the mark. Cells written earlier in this call
-                        // stay changed.
+                        // number is left in lblT1status as a failure mark until the next call
+                        // clears it at the start. Cells written earlier in this call stay changed.
                         MessageBox.Show("輸入字串格式錯誤");
                         returnTileTX(defaultmetro);
                         lblT1status.Visible = true;
@@ -691,10 +691,9 @@ namespace TALBETO
                 if (lblT1status.Text=="")
                 {
                     
-                    // This block runs only when lblT1status is empty. The block that reads RX,
-                    // RX2, counts, picture sizes and the save target therefore does not run on the
-                    // first call after a TX parse failure. The mark is cleared at the end of that
-                    // call, so the next call runs the block again.
+                    // This block runs only when lblT1status is empty. The mark is cleared at the
+                    // start of each call, so a call after a TX parse failure reads RX, RX2,
+                    // counts, picture sizes and the save target again.
                     String nM4 = metroTextBox7.Text;
                     String[] _M4arar = nM4.Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries); //分割
                     // At most 15 RX bytes are allowed, because columns 61-75 hold 15. Longer input
@@ -1041,9 +1040,8 @@ namespace TALBETO
                         saveFileDialog1.FileName = FileName;
                     }
                 }
-                // Clears the failure mark so the next save runs the full block. This line runs
-                // both when the block ran and when it was skipped, but not after any of the early
-                // returns above.
+                // Clears the failure mark, as the start of each call does too. This line is not
+                // reached after any of the early returns above.
                 lblT1status.Text = "";
             }
         }

@@ -347,7 +347,9 @@ namespace TALBETO
                             }
                             // machstatus rises to j once a byte of block j's reply has arrived.
                             // The UI thread compares it against elapsed time to detect a stall.
-                            machstatus = j;
+                            // The last block leaves it at 0x3F: 0x40 ends the UI's wait and is
+                            // set below, once the result has been shown.
+                            machstatus = Math.Min(j, 0x3F);
                         }
                         catch (EndOfStreamException ex)
                         {

@@ -367,8 +367,10 @@ namespace TALBETO
                             }
 
                             // machstatus advances once a block's reply bytes are accepted. The
-                            // UI's watchdog compares its ticks against this value.
-                            machstatus = i;
+                            // UI's watchdog compares its ticks against this value. Block 64
+                            // leaves it at 63: 64 ends the UI's wait and is set below, once the
+                            // result has been shown.
+                            machstatus = Math.Min(i, 63);
 
                         }
                         catch (System.IO.EndOfStreamException ex)

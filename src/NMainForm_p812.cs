@@ -482,8 +482,10 @@ namespace TALBETO
                                 return;
                             }
                             // machstatus is the number of blocks the device has acknowledged. The
-                            // UI thread's watchdog in metroButton3_Click reads it.
-                            machstatus = i;
+                            // UI thread's watchdog in metroButton3_Click reads it. Block 64 leaves
+                            // it at 63: 64 ends the UI's wait and is set below, once the result
+                            // has been shown.
+                            machstatus = Math.Min(i, 63);
 
 
                         }

@@ -203,9 +203,10 @@ namespace TALBETO.Tests
                 Assert.Equal(new[] { "輸入字串格式錯誤" }, d.Texts);
             }
             Assert.Equal("3", Text("lblT1status"));
-            Get<MetroTextBox>("metroTextBox1").Text = "AB";
+            // Corrected in place, never as short as the two characters that clear the mark as typed.
+            Get<MetroTextBox>("metroTextBox1").Text = "AB-C";
             Get<MetroTextBox>("metroTextBox7").Text = string.Join("-", Enumerable.Repeat("1", 16));
-            Ui.Click(form, "metroButton1_Click");
+            // The store right after the failed one reads the RX box again.
             Ui.Click(form, "metroButton1_Click");
             Assert.Equal("輸入字串最大為15 BYTES", Text("label1"));
             Assert.Equal("0A", Cell(3, 60));
